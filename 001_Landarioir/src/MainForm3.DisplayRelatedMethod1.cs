@@ -1,0 +1,46 @@
+/*
+ * Keeps the page labels and the picture in step with currentPageIndex, which is zero-based while
+ * c.i.ay and the label are one-based.
+ */
+using System.Windows.Forms;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Printing;
+using System.Security.Policy;
+
+namespace Landario.ir
+{
+    public partial class MainForm3
+    {
+        private void ClearStatusParameters()
+        {
+            lblCurrentPage.Text = c.i.ay.ToString();
+            lblPageCount.Text = cptPage.ToString();
+            lblPageSeparator.Text = a.ab.adk();
+        }
+
+        private void ClearStatusParametersEmpty()
+        {
+            lblCurrentPage.Text = a.ab.qq();
+            lblPageCount.Text = a.ab.qq();
+            lblPageSeparator.Text = a.ab.qq();
+        }
+
+        /// <summary>
+        /// Does nothing when there are no sheets, and does not check the range; callers pass 0 to
+        /// cptPage - 1.
+        /// </summary>
+        private void DispalyBefor(int sheetEnumeratorIndex)
+        {
+            if (cptPage > 0)
+            {
+                currentPageIndex = sheetEnumeratorIndex;
+                Bitmap bmp;
+                SetPic(currentPageIndex, out bmp);
+                pictureBox1.Image = bmp;
+                c.i.ay = currentPageIndex + 1;
+                ClearStatusParameters();
+            }
+        }
+    }
+}

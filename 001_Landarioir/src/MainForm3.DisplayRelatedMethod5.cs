@@ -1,0 +1,90 @@
+/*
+ * Jumps to a page the user types, and writes each sheet's DXF drawing to its own file.
+ */
+using System;
+using System.Windows.Forms;
+using System.Drawing.Drawing2D;
+using System.Drawing.Printing;
+using System.IO;
+using System.Security.Policy;
+
+namespace Landario.ir
+{
+    public partial class MainForm3
+    {
+        private void DisplayRelatedMethod5()
+        {
+            var x = Left + Width / 2 - 200;
+            var y = Top + Height / 2 - 100;
+            // ReSharper disable once LocalizableElement
+            var sheetIndex = Microsoft.VisualBasic.Interaction.InputBox(a.ab.aee(),
+                a.ab.aee(), a.ab.qq(), x, y);
+            var sheetIndexInt = -1;
+            try
+            {
+                sheetIndexInt = int.Parse(sheetIndex);
+            }
+            catch (FormatException) { }
+
+            // Non-numeric input leaves -1, which this range check rejects; typing "3" with 5
+            // sheets shows index 2.
+            if (cptPage > 0 && (sheetIndexInt > 0 && sheetIndexInt < (cptPage + 1)))
+            {
+                // ReSharper disable once ArgumentsStyleOther
+                DispalyBefor(sheetIndexInt - 1);
+            }
+        }
+
+        /// <summary>
+        /// Writes one file per sheet, named the chosen path plus the one-based sheet number and
+        /// a.ab.aef(). DxfAlgoritm 0 writes the text built in content, 1 saves the DxfMaker object,
+        /// and any other value writes nothing. Any exception ends the loop silently, so the later
+        /// sheets are not written.
+        /// </summary>
+        private void DxfPicSave()
+        {
+            if (DXF != null)
+            {
+                // CreateDxfContent builds DXF and content together, so both have cptPage entries.
+                int lEnght = DXF.Length;
+                if (lEnght > 0)
+                {
+                    var saveFileDialog1 = new SaveFileDialog();
+
+                    if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                    {
+                        string fileName = saveFileDialog1.FileName;
+                        try
+                        {
+                            for (int j1 = 1; j1 <= lEnght; j1++)
+                            {
+                                string currentFileName = fileName + j1 + a.ab.aef();
+
+                                if (Properties.Settings.Default.DxfAlgoritm == 0)
+                                {
+                                    if (!File.Exists(currentFileName))
+                                    {
+                                        File.Create(currentFileName).Close();
+                                        File.WriteAllText(currentFileName, content[j1 - 1]);
+                                    }
+                                    else
+                                    {
+                                        File.WriteAllText(currentFileName, content[j1 - 1]);
+                                    }
+                                }
+                                else if (Properties.Settings.Default.DxfAlgoritm == 1)
+                                {
+                                    DXF[j1 - 1].DXF_Save(currentFileName);
+                                }
+                            }
+                        }
+                        catch
+                        {
+                            // ignored
+                        }
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,228 @@
+/*
+ * Handlers for the grids and options: row deletion, digit-only editing, default values for new
+ * rows, settings persistence and arrow-key paging.
+ */
+using System;
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+namespace Landario.ir
+{
+    public partial class MainForm3
+    {
+        private void BtnSave_Click(object sender, EventArgs e)
+        {
+            DxfPicSave();
+        }
+        /// <summary>
+        /// Shared by both grids. A click in any button column removes the row. The uncommitted new
+        /// row keeps a null cell 5, so the check keeps RemoveAt from being called on it.
+        /// </summary>
+        private void CellClickHandelerGridView(object sender, DataGridViewCellEventArgs e)
+        {
+            var dataGridView = (DataGridView)sender;
+            if (e.ColumnIndex != -1)
+            {
+                if (((dataGridView.Columns[e.ColumnIndex]) is DataGridViewButtonColumn) &&
+                    e.RowIndex >= 0)
+                {
+                    if (dataGridView.Rows[e.RowIndex].Cells[5].Value != null)
+                    {
+                        dataGridView.Rows.RemoveAt(e.RowIndex);
+                    }
+                }
+            }
+        }
+        private void Lable1Lable_Click(object sender, EventArgs e)
+        {
+            DisplayRelatedMethod5();
+        }
+        /// <summary>
+        /// Saves the choice at once; LoadSettings reads it back at start-up.
+        /// </summary>
+        private void ConsLableCheckChanged(object sender, EventArgs e)
+        {
+            if (checkSize.Checked)
+            {
+                Properties.Settings.Default.LableInPanel = true;
+            }
+            else
+            {
+                Properties.Settings.Default.LableInPanel = false;
+            }
+            Properties.Settings.Default.Save();
+        }
+        /// <summary>
+        /// Shared by both option checkboxes, but reads only checkBoxOnlyOnePage. Waste cutting can
+        /// be ticked only in one-page mode, which is also the only mode in which
+        /// DecreaseDemandCounts acts.
+        /// </summary>
+        private void OneCheckBoxChekedEvent(object sender, EventArgs e)
+        {
+            if (checkBoxOnlyOnePage.Checked)
+            {
+                Properties.Settings.Default.OnlyOnePage = true;
+                checkBoxCutWaste.Enabled = true;
+            }
+            else
+            {
+                Properties.Settings.Default.OnlyOnePage = false;
+                checkBoxCutWaste.Enabled = false;
+            }
+            Properties.Settings.Default.Save();
+        }
+        /// <summary>
+        /// Arrow keys are handled here before any control sees them, so they page the drawing even
+        /// inside the grids: Up and Right go forward, Down and Left go back. Returning true stops
+        /// further processing of the key.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == Keys.Up)
+            {
+                NextPage(null, null);
+                return true;
+            }
+
+            if (keyData == Keys.Down)
+            {
+                BeforPage(null, null);
+                return true;
+            }
+            if (keyData == Keys.Left)
+            {
+                BeforPage(null, null);
+                return true;
+            }
+
+            if (keyData == Keys.Right)
+            {
+                NextPage(null, null);
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        private void ConsFrontLable_Click(object sender, EventArgs e)
+        {
+            DisplayRelatedMethod8();
+        }
+        private void OneLable_Click(object sender, EventArgs e)
+        {
+            DisplayRelatedMethod6();
+        }
+
+        private void BtnLoadSize_Click(object sender, EventArgs e)
+        {
+            ReadExcelSize();
+        }
+
+        private void btnLoadItem_Click(object sender, EventArgs e)
+        {
+            ReadExcelItems();
+        }
+
+        private void btnSaveItems_Click(object sender, EventArgs e)
+        {
+            SaveExcelItems();
+        }
+
+        private void btnSaveSize_Click(object sender, EventArgs e)
+        {
+            SaveExcelSizes();
+        }
+
+        private void PictureBoxSaveItems_Click(object sender, EventArgs e)
+        {
+            SaveExcelItems();
+        }
+
+        private void PictureBoxLoadItems_Click(object sender, EventArgs e)
+        {
+            ReadExcelItems();
+        }
+
+        private void PictureBoxSaveSizes_Click(object sender, EventArgs e)
+        {
+            SaveExcelSizes();
+        }
+
+        private void PictureBoxLoadSizes_Click(object sender, EventArgs e)
+        {
+            ReadExcelSize();
+        }
+
+        private void BtnSave_Click1(object sender, EventArgs e)
+        {
+            SaveImage();
+        }
+
+        private void PictureBox2_Click(object sender, EventArgs e)
+        {
+            GridDataMaximize(myDataGridView2, this.panelSizes);
+        }
+        /// <summary>
+        /// The editing TextBox is reused between cells, so the handler is removed first and added
+        /// back only for columns 0 to 2; the name cells accept any key.
+        /// </summary>
+        private void myDataGridView2_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.KeyPress -= new KeyPressEventHandler(tbb_KeyPress);
+            if (myDataGridView2.CurrentCell.ColumnIndex == 0 || myDataGridView2.CurrentCell.ColumnIndex == 1 || myDataGridView2.CurrentCell.ColumnIndex == 2)
+            {
+                var tb = e.Control as TextBox;
+                if (tb != null)
+                {
+                    tb.KeyPress += tbb_KeyPress;
+                }
+            }
+        }
+        private void myDataGridView1_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.KeyPress -= new KeyPressEventHandler(tbb_KeyPress);
+            if (myDataGridView1.CurrentCell.ColumnIndex == 0 || myDataGridView1.CurrentCell.ColumnIndex == 1 || myDataGridView1.CurrentCell.ColumnIndex == 2)
+            {
+                var tb = e.Control as TextBox;
+                if (tb != null)
+                {
+                    tb.KeyPress += tbb_KeyPress;
+                }
+            }
+        }
+        /// <summary>
+        /// Lets digits and control characters such as Backspace through and drops anything else.
+        /// </summary>
+        private void tbb_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (char.IsControl(e.KeyChar) == false && char.IsDigit(e.KeyChar) == false)
+            {
+                e.Handled = true;
+            }
+        }
+        /// <summary>
+        /// When a row is added, the row just before it gets defaults: a.ab.rn() in the three number
+        /// cells, a.ab.qq() as the name, and both flags true. Skipped while isLoading is set.
+        /// </summary>
+        private void dataGridView2_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
+        {
+            if (!isLoading)
+            {
+                var dataGridView = (DataGridView)sender;
+                var cell1 = dataGridView.Rows[e.RowIndex - 1].Cells[0];
+                var cell2 = dataGridView.Rows[e.RowIndex - 1].Cells[1];
+                var cell3 = dataGridView.Rows[e.RowIndex - 1].Cells[2];
+                string text = a.ab.rn();
+                cell3.Value = text;
+                cell2.Value = text;
+                cell1.Value = text;
+                dataGridView.Rows[e.RowIndex - 1].Cells[3].Value = a.ab.qq();
+                dataGridView.Rows[e.RowIndex - 1].Cells[4].Value = true;
+                dataGridView.Rows[e.RowIndex - 1].Cells[5].Value = true;
+            }
+        }
+        private void SettingLable_Click(object sender, EventArgs e)
+        {
+            DisplayRelatedMethod7();
+        }
+    }
+}
