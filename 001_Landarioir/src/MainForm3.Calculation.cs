@@ -506,7 +506,7 @@ namespace Landario.ir
         /// its optimizer coordinates. The name comes from the matching demand-table row when the
         /// filter a.ab.aeg() + demandRow finds one, and is a.ab.qq() otherwise.
         /// </summary>
-        private void GetSheetPieces(int sheetIndex, ref optimal2dx.Optimization2DX optimization, out List<Piece> pieces)
+        private void GetSheetPieces(int sheetIndex, ref CuttingOptimizer.ICuttingOptimizer optimization, out List<Piece> pieces)
         {
             pieces = new List<Piece>();
             // An index at or past cptPage gives an empty list, so cptPage must already be set.

@@ -31,6 +31,17 @@ namespace Landario.ir
         }
 
         /// <summary>
+        /// Clears what an earlier calculation left on screen: the sheet picture and the two
+        /// utilization labels.
+        /// </summary>
+        private void ClearRepositoryUseBefor()
+        {
+            pictureBox1.Image = null;
+            lblAverageUtilization.Text = string.Empty;
+            lblSheetUtilization.Text = string.Empty;
+        }
+
+        /// <summary>
         /// Copies each filled row of myDataGridView1 into the table. Rows with a null in the first
         /// three cells, or with a first cell equal to a.ab.rn(), are skipped. Any conversion or
         /// null failure shows a message and returns null, which stops FermiCalculation.

@@ -220,6 +220,24 @@ namespace Landario.ir
                 dataGridView.Rows[e.RowIndex - 1].Cells[5].Value = true;
             }
         }
+        /// <summary>
+        /// Mono adds the row that the user starts without raising RowsAdded; it raises
+        /// UserAddedRow for the next new row once the first value is in. The row before it then
+        /// gets the defaults of dataGridView2_RowsAdded, keeping what the user already typed.
+        /// </summary>
+        private void dataGridView_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+        {
+            if (isLoading || e.Row.Index < 1)
+                return;
+            var row = ((DataGridView)sender).Rows[e.Row.Index - 1];
+            var typed = new object[6];
+            for (int i = 0; i < typed.Length; i++)
+                typed[i] = row.Cells[i].Value;
+            dataGridView2_RowsAdded(sender, new DataGridViewRowsAddedEventArgs(e.Row.Index, 1));
+            for (int i = 0; i < typed.Length; i++)
+                if (typed[i] != null)
+                    row.Cells[i].Value = typed[i];
+        }
         private void SettingLable_Click(object sender, EventArgs e)
         {
             DisplayRelatedMethod7();

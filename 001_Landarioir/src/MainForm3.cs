@@ -62,7 +62,7 @@ namespace Landario.ir
         /// Static, so every form of this type shares one optimizer instance. FermiCalculation fills
         /// its inputs, and all display methods read the results back from it.
         /// </summary>
-        private static optimal2dx.Optimization2DX opt2dx;
+        private static CuttingOptimizer.ICuttingOptimizer opt2dx;
         private double[] physicalUtilizationArray;
         private List<Piece>[] shetOutputPieceArray;
         private List<Piece> _piecesDemandArrayList;
@@ -117,6 +117,8 @@ namespace Landario.ir
         public MainForm3()
         {
             InitializeComponent();
+            opt2dx = (CuttingOptimizer.ICuttingOptimizer)Microsoft.VisualBasic.Interaction.CreateObject("optimal2dx.Optimization2DX");
+            opt2dx.add_OnFinish(UpdateRemainingCount);
             regSubKey = Exepath + a.ab.vr() + regBaseSubKey;
             LoadSettings();
             DisplayDefLocation();
@@ -189,11 +191,11 @@ namespace Landario.ir
         {
             try
             {
-                if ((string)Registry.GetValue(regSubKey, a.ab.aby(), a.ab.wa()) == null)
+                if ((string)GetRegistryValue(regSubKey, a.ab.aby(), a.ab.wa()) == null)
                 {
-                    if ((string)Registry.GetValue(Exepaths, a.ab.wb(), a.ab.rn()) == null &&
-                        (string)Registry.GetValue(xRegName, a.ab.wd(), a.ab.rn()) == null &&
-                        (string)Registry.GetValue(xBinName, a.ab.we(), a.ab.rn()) == null)
+                    if ((string)GetRegistryValue(Exepaths, a.ab.wb(), a.ab.rn()) == null &&
+                        (string)GetRegistryValue(xRegName, a.ab.wd(), a.ab.rn()) == null &&
+                        (string)GetRegistryValue(xBinName, a.ab.we(), a.ab.rn()) == null)
                     {
                         Registry.SetValue(regSubKey, a.ab.aby(), a.ab.wa());
                         Registry.SetValue(regSubKey, a.ab.vs(), radCutValue);
@@ -216,6 +218,16 @@ namespace Landario.ir
             catch (Exception)
             {
             }
+        }
+
+        /// <summary>
+        /// Registry.GetValue as the .NET Framework answers it: null when the key itself is missing,
+        /// where Mono answers the default value instead. The keys lie under HKEY_CURRENT_USER.
+        /// </summary>
+        private static object GetRegistryValue(string keyName, string valueName, object defaultValue)
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(keyName.Substring(keyName.IndexOf('\\') + 1)))
+                return key == null ? null : Registry.GetValue(keyName, valueName, defaultValue);
         }
 
         /// <summary>

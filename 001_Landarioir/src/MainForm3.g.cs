@@ -499,6 +499,7 @@ namespace Landario.ir {
             this.myDataGridView1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.CellClickHandelerGridView);
             this.myDataGridView1.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.myDataGridView1_EditingControlShowing);
             this.myDataGridView1.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dataGridView2_RowsAdded);
+            this.myDataGridView1.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dataGridView_UserAddedRow);
             this.myDataGridView1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.MyDataGridView1);
             // 
             // columnLength1
@@ -640,6 +641,7 @@ namespace Landario.ir {
             this.myDataGridView2.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.CellClickHandelerGridView);
             this.myDataGridView2.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.myDataGridView2_EditingControlShowing);
             this.myDataGridView2.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dataGridView2_RowsAdded);
+            this.myDataGridView2.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dataGridView_UserAddedRow);
             // 
             // columnLength2
             // 

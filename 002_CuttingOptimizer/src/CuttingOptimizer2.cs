@@ -211,6 +211,31 @@ namespace CuttingOptimizer
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetCutMultiStages([global::System.Runtime.InteropServices.InAttribute] int p0, [global::System.Runtime.InteropServices.InAttribute] int p1, out int p2, out int p3, out int p4, out int p5, out int p6, out int p7, out int p8, out int p9);
 
+        // Properties
+        [global::System.Runtime.InteropServices.DispIdAttribute(1)]
+        public virtual extern int NumberOfRepositoryPieces { [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
+        [global::System.Runtime.InteropServices.DispIdAttribute(2)]
+        public virtual extern int NumberOfDemandPieces { [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
+        [global::System.Runtime.InteropServices.DispIdAttribute(3)]
+        public virtual extern int BladeWidth { [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
+        [global::System.Runtime.InteropServices.DispIdAttribute(4)]
+        public virtual extern int OptimizationLevel { [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
+        [global::System.Runtime.InteropServices.DispIdAttribute(5)]
+        public virtual extern int RandomSeed { [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
+        [global::System.Runtime.InteropServices.DispIdAttribute(6)]
+        public virtual extern int GenerateBasicCNC { [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
+        [global::System.Runtime.InteropServices.DispIdAttribute(7)]
+        public virtual extern int FirstDirectionMultiStages { [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
+        [global::System.Runtime.InteropServices.DispIdAttribute(8)]
+        public virtual extern int TotalNumberOfUtilizedRepositoryPieces { [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
         // Events
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void add_OnFinish(global::CuttingOptimizer.FinishCallback p0);

@@ -1,0 +1,33 @@
+/*
+ * One waste rectangle of a sheet's drawing: the sheet index and its top, bottom, left and right
+ * edges in bitmap coordinates.
+ */
+namespace Landario.ir.c
+{
+    public class l
+    {
+        private int index;
+        private int top;
+        private int bottom;
+        private int left;
+        private int right;
+
+        public void bo(int index, int top, int bottom, int left, int right)
+        {
+            this.index = index;
+            this.top = top;
+            this.bottom = bottom;
+            this.left = left;
+            this.right = right;
+        }
+
+        public void bo(out int index, out int top, out int bottom, out int left, out int right)
+        {
+            index = this.index;
+            top = this.top;
+            bottom = this.bottom;
+            left = this.left;
+            right = this.right;
+        }
+    }
+}

@@ -1,0 +1,29 @@
+/*
+ * One text label of a sheet's drawing: the sheet index, its position and its text.
+ */
+namespace Landario.ir.c
+{
+    public class m
+    {
+        private int index;
+        private float x;
+        private float y;
+        private string text;
+
+        public void bt(int index, float x, float y, string text)
+        {
+            this.index = index;
+            this.x = x;
+            this.y = y;
+            this.text = text;
+        }
+
+        public void bt(out int index, out float x, out float y, out string text)
+        {
+            index = this.index;
+            x = this.x;
+            y = this.y;
+            text = this.text;
+        }
+    }
+}
