@@ -133,9 +133,10 @@ namespace Landario.ir
         {
             if (Properties.Settings.Default.OnlyOnePage)
             {
-                // Setting Checked raises the CheckedChanged and CheckStateChanged handlers, which
-                // also enable checkBoxCutWaste and set OnlyOnePage.
-                checkBoxOnlyOnePage.Checked = true;
+                // Setting CheckState raises the CheckedChanged and CheckStateChanged handlers, which
+                // also enable checkBoxCutWaste and set OnlyOnePage; under Mono, setting Checked
+                // raises only CheckedChanged.
+                checkBoxOnlyOnePage.CheckState = CheckState.Checked;
             }
             if (Properties.Settings.Default.LableInPanel)
             {
