@@ -42,6 +42,7 @@ namespace Stubs
         private readonly Dictionary<int, IOptimizerEvents> sinks = new Dictionary<int, IOptimizerEvents>();
         private readonly EventSubscriptionManager events;
         private int nextCookie = 1;
+        private bool ran;
 
         public OptimizerStandIn()
         {
@@ -63,6 +64,7 @@ namespace Stubs
 
         public void SetRepositoryPiece(int p0, int p1, int p2, int p3, int p4, int p5, int p6, int p7, int p8, int p9)
         {
+            NewInput();
             sheets[p0] = new[] { p1, p2, p3, p4, p5, p6, p7, p8, p9 };
         }
 
@@ -74,7 +76,21 @@ namespace Stubs
 
         public void SetDemandPiece(int p0, int p1, int p2, int p3, int p4, int p5)
         {
+            NewInput();
             demand[p0] = new[] { p1, p2, p3, p4, p5 };
+        }
+
+        /// <summary>
+        /// A run uses only what that run was given: the first input after a run drops the sheets
+        /// and pieces of the run before.
+        /// </summary>
+        private void NewInput()
+        {
+            if (!ran)
+                return;
+            sheets.Clear();
+            demand.Clear();
+            ran = false;
         }
 
         /// <summary>
@@ -136,6 +152,7 @@ namespace Stubs
             }
             NumberOfRepositoryPieces = 0;
             NumberOfDemandPieces = 0;
+            ran = true;
             foreach (IOptimizerEvents sink in sinks.Values.ToList())
                 sink.OnFinish();
         }
