@@ -51,10 +51,6 @@ namespace Landario.ir
         /// </summary>
         private CadIterate current;
         /// <summary>
-        /// Block entity lists being walked, outermost first, to stop a block that inserts itself.
-        /// </summary>
-        private readonly List<List<DXFEntity>> openBlocks = new List<List<DXFEntity>>();
-        /// <summary>
         /// Where DrawProc draws, set only while DrawDrawing runs.
         /// </summary>
         private Graphics graphics;
@@ -348,7 +344,6 @@ namespace Landario.ir
         private void Walk(List<DXFEntity> entities, CADEntityProc proc)
         {
             current = new CadIterate { Scale = new SfPoint(1f, 1f, 1f), matrix = DxfMatrix.Identity };
-            openBlocks.Clear();
             WalkList(entities, proc);
         }
 
@@ -363,9 +358,6 @@ namespace Landario.ir
                     proc(entity);
                     continue;
                 }
-                if (openBlocks.Contains(insert.Entities))
-                    throw new InvalidDataException("Block " + insert.BlockName + " inserts itself.");
-
                 current = new CadIterate
                 {
                     Scale = new SfPoint(outer.Scale.X * insert.Scale.X, outer.Scale.Y * insert.Scale.Y,
@@ -373,9 +365,7 @@ namespace Landario.ir
                     matrix = outer.matrix.Compose(insert.Matrix),
                     Insert = insert
                 };
-                openBlocks.Add(insert.Entities);
                 WalkList(insert.Entities, proc);
-                openBlocks.RemoveAt(openBlocks.Count - 1);
                 current = outer;
             }
         }

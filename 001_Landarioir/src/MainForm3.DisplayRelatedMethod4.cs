@@ -48,6 +48,7 @@ namespace Landario.ir
                             fileData = streamReader.ReadToEnd();
                         }
                         var fileDatSplit = new List<string>(fileData.Split(new string[] { a.ab.adt() }, StringSplitOptions.None));
+                        fileDatSplit.RemoveAll(line => line.Split(',').Length < 6);
                         // Clearing leaves only the uncommitted new row, and each Rows.Add inserts
                         // before it.
                         myDataGridView1.Rows.Clear();
@@ -59,8 +60,8 @@ namespace Landario.ir
                                 // ReSharper disable once RedundantNameQualifier
                                 myDataGridView1.Rows.Add(new System.Windows.Forms.DataGridViewRow());
 
-                                // Grid row i is filled from line i, so every earlier line must
-                                // have produced a row.
+                                // Grid row i is filled from line i; the short lines are taken
+                                // out first, so every earlier line has produced a row.
                                 myDataGridView1.Rows[i].Cells[0].Value = words[0];
                                 myDataGridView1.Rows[i].Cells[1].Value = words[1];
                                 myDataGridView1.Rows[i].Cells[2].Value = words[2];

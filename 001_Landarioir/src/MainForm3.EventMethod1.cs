@@ -134,6 +134,9 @@ namespace Landario.ir
         {
             if (e.Button == MouseButtons.Right)
             {
+                // Under Mono a right mouse-down starts editing the current cell, which would write
+                // its old text back over a cut or paste.
+                myDataGridView1.EndEdit();
                 var contextMenu = new ContextMenu();
                 contextMenu.MenuItems.Add(new MenuItem(a.ab.aej(), Dgv_CopyClick));
                 contextMenu.MenuItems.Add(new MenuItem(a.ab.aek(), Dgv_CopyAllClick));
