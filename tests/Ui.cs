@@ -25,6 +25,7 @@ namespace Landario.Tests
         private static readonly Form host;
         private static readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
         private static readonly HashSet<Form> seen = new HashSet<Form>();
+        private static Exception answerError;
 
         /// <summary>The texts of the message boxes the program showed, oldest first.</summary>
         public static readonly List<string> Messages = new List<string>();
@@ -66,6 +67,8 @@ namespace Landario.Tests
                 }
                 finally
                 {
+                    error = error ?? answerError;
+                    answerError = null;
                     foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != host).ToList())
                         form.Dispose();
                     answers.Clear();
@@ -75,7 +78,10 @@ namespace Landario.Tests
                 ExceptionDispatchInfo.Capture(error).Throw();
         }
 
-        /// <summary>Queues the answer to the next dialog other than a message box.</summary>
+        /// <summary>
+        /// Queues the answer to the next dialog other than a message box. The dialog is closed
+        /// after it, and what the answer threw fails the test.
+        /// </summary>
         public static void Answer(Action<Form> answer)
         {
             answers.Enqueue(answer);
@@ -95,7 +101,19 @@ namespace Landario.Tests
                 else if (answers.Count > 0)
                 {
                     Action<Form> answer = answers.Dequeue();
-                    form.BeginInvoke(new Action(() => answer(form)));
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        try
+                        {
+                            answer(form);
+                        }
+                        catch (Exception e)
+                        {
+                            answerError = answerError ?? e;
+                        }
+                        if (form.Visible)
+                            form.Close();
+                    }));
                 }
             }
         }

@@ -10,15 +10,15 @@ namespace Landario.ir
     {
         private void DisplayRelatedMethod6()
         {
-            FrmAddingJam frmAddingJam = new FrmAddingJam();
-            frmAddingJam.ShowDialog();
+            using (FrmAddingJam frmAddingJam = new FrmAddingJam())
+                frmAddingJam.ShowDialog();
             ReadPoint(Application.StartupPath);
         }
 
         private void DisplayRelatedMethod7()
         {
-            FrmSetting frmSetting = new FrmSetting();
-            frmSetting.ShowDialog();
+            using (FrmSetting frmSetting = new FrmSetting())
+                frmSetting.ShowDialog();
             ApplyDisplaySettings();
         }
     }

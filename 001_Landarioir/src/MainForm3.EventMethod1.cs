@@ -127,8 +127,8 @@ namespace Landario.ir
         }
         private void ReadDxfLable(object sender, EventArgs e)
         {
-            FrmDxfImport frm = new FrmDxfImport();
-            frm.ShowDialog();
+            using (FrmDxfImport frm = new FrmDxfImport())
+                frm.ShowDialog();
         }
         private void MyDataGridView1(object sender, MouseEventArgs e)
         {
