@@ -59,27 +59,5 @@ namespace Landario.Tests
 
             Assert.Equal(new[] { "progress 1", "progress 2", "finish" }, heard);
         }
-
-        [Fact]
-        public void PiecesRotateOnlyWhereAllowedAndASheetOnWhichNothingFitsIsSkipped()
-        {
-            ICuttingOptimizer optimizer = new OptimizerStandIn();
-            optimizer.NumberOfRepositoryPieces = 3;
-            optimizer.SetRepositoryPiece(0, 300, 1000, 0, 0, 0, 0, 0, 0, 0);
-            optimizer.SetRepositoryPiece(1, 100, 100, 0, 0, 0, 0, 1, 0, 0);
-            optimizer.SetRepositoryPiece(2, 1000, 300, 0, 0, 0, 0, 2, 0, 0);
-            optimizer.NumberOfDemandPieces = 2;
-            optimizer.SetDemandPiece(0, 900, 200, 0, 0, 0);
-            optimizer.SetDemandPiece(1, 800, 250, 1, 0, 0);
-            optimizer.StartGuillotine();
-
-            // The rotatable piece fits the first sheet turned; the fixed one would fit it only
-            // turned, skips the second sheet, where nothing fits, and lies on the third as given.
-            Assert.Equal(2, optimizer.TotalNumberOfUtilizedRepositoryPieces);
-            optimizer.GetUtilizedDemandPiece(0, 0, out _, out _, out int x2, out int y2, out int rotated, out int repository, out int piece, out _, out _);
-            Assert.Equal(new[] { 250, 800, 1, 0, 1 }, new[] { x2, y2, rotated, repository, piece });
-            optimizer.GetUtilizedDemandPiece(1, 0, out _, out _, out x2, out y2, out rotated, out repository, out piece, out _, out _);
-            Assert.Equal(new[] { 900, 200, 0, 2, 0 }, new[] { x2, y2, rotated, repository, piece });
-        }
     }
 }

@@ -1,7 +1,7 @@
 /*
- * Shows the main window's piece grid alone in a maximized window. The grid is moved onto this form
- * (a control has only one parent) and keeps its own Dock setting; DataGridView hands it back so
- * the caller can return it to its panel after the dialog closes.
+ * Shows one of the main window's grids alone in a maximized window. The grid is moved onto this
+ * form (a control has only one parent) and keeps its own Dock setting; DataGridView hands it back
+ * so the caller can return it to its panel after the dialog closes.
  */
 using System.ComponentModel;
 using System.Drawing;
@@ -42,7 +42,7 @@ namespace Landario.ir
             // 
             ClientSize = new Size(800, 500);
             Name = "FrmMaximize";
-            Text = "Pieces";
+            Text = "Grid";
             WindowState = FormWindowState.Maximized;
             ResumeLayout(false);
         }
