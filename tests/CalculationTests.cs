@@ -42,7 +42,7 @@ namespace Landario.Tests
             return Text(main, "lblCurrentPage") + " " + Text(main, "lblPageSeparator") + " " + Text(main, "lblPageCount");
         }
 
-        private static int PlacedOn(MainForm3 main, int sheet)
+        private static int PlacedOn(int sheet)
         {
             var optimizer = Ui.Get<ICuttingOptimizer>(typeof(MainForm3), "opt2dx");
             optimizer.NumberOfUtilizedDemandPieces(sheet, out int count, out _, out _);
@@ -120,7 +120,7 @@ namespace Landario.Tests
 
                 var optimizer = Ui.Get<ICuttingOptimizer>(typeof(MainForm3), "opt2dx");
                 var placed = new List<int[]>();
-                for (int i = 0; i < PlacedOn(main, 0); i++)
+                for (int i = 0; i < PlacedOn(0); i++)
                 {
                     optimizer.GetUtilizedDemandPiece(0, i, out int x1, out int y1, out int x2, out int y2, out _, out _, out _, out _, out _);
                     placed.Add(new[] { x1, y1, x2, y2 });

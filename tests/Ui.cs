@@ -176,11 +176,6 @@ namespace Landario.Tests
             return (T)type.GetField(field, Any).GetValue(target is Type ? null : target);
         }
 
-        public static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, Any).Invoke(target, args);
-        }
-
         /// <summary>The program's settings, as the forms read them.</summary>
         public static ApplicationSettingsBase Settings
         {
