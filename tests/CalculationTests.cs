@@ -72,6 +72,21 @@ namespace Landario.Tests
         }
 
         [Fact]
+        public void CalculateAsksForTheSheetsThenThePiecesWhileTheirGridIsEmpty()
+        {
+            Ui.Run(() =>
+            {
+                Ui.FirstStart();
+                MainForm3 main = Calculated(new object[0][], new object[0][]);
+                main = Calculated(new object[0][], new[] { new object[] { 2440, 1220, 3 } });
+
+                Assert.Equal(new[] { "Enter at least one sheet.", "Enter at least one piece." }, Ui.Messages);
+                Assert.Null(Ui.Find<PictureBox>(main, "pictureBox1").Image);
+                Assert.Equal("Remaining: 100 sheets", Text(main, "lblRemainingCount"));
+            });
+        }
+
+        [Fact]
         public void TheAllowanceCapsTheSheetsAndAnEmptyOnePlacesNothing()
         {
             Ui.Run(() =>
@@ -97,13 +112,19 @@ namespace Landario.Tests
             Ui.Run(() =>
             {
                 Ui.FirstStart();
-                MainForm3 main = StartWith(ThirtySquares, new[] { new object[] { 2440, 1220, 20 } });
+                // A row with only a name typed is left out of the calculation.
+                MainForm3 main = StartWith(new[] { new object[] { null, null, null, "note" }, new object[] { 1000, 1000, 3, "sq" }, new object[] { 600, 400, 4, "door" } },
+                    new[] { new object[] { 2440, 1220, 5 } });
                 Ui.Click(Ui.Find<CheckBox>(main, "checkBoxOnlyOnePage"));
                 Ui.Click(Ui.Find<CheckBox>(main, "checkBoxCutWaste"));
                 Ui.Click(Ui.Find<Button>(main, "btnNewCalculation"));
+                string names = null;
+                Ui.Answer(form => names = string.Join(",", Ui.Find<DataGridView>(form, "gridPieces").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).OrderBy(n => n)));
+                Ui.Click(Ui.Find<Button>(main, "btnReport"));
 
                 Assert.Equal("1 / 1", Page(main));
-                Assert.Equal(28, int.Parse(Ui.Find<DataGridView>(main, "myDataGridView1").Rows[0].Cells[2].Value.ToString()));
+                Assert.Equal("door,door,sq,sq", names);
+                Assert.Equal(new[] { 0, 1, 2 }, Ui.Find<DataGridView>(main, "myDataGridView1").Rows.Cast<DataGridViewRow>().Take(3).Select(r => int.Parse(r.Cells[2].Value.ToString())));
             });
         }
 

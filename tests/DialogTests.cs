@@ -31,6 +31,21 @@ namespace Landario.Tests
 
         private static bool NotWhite(Color color) => color.ToArgb() != Color.White.ToArgb();
 
+        /// <summary>The text that typing 1234567 leaves in each of the grids' Length, Width and Count cells.</summary>
+        private static IEnumerable<string> Typed(Control main)
+        {
+            foreach (DataGridView grid in new[] { 1, 2 }.Select(n => Ui.Find<DataGridView>(main, "myDataGridView" + n)))
+                for (int column = 0; column < 3; column++)
+                {
+                    grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[column];
+                    grid.BeginEdit(true);
+                    foreach (char key in "1234567")
+                        Ui.Raise(grid.EditingControl, "WndProc", Message.Create(grid.EditingControl.Handle, 0x0102, (IntPtr)key, IntPtr.Zero));
+                    yield return grid.EditingControl.Text;
+                    grid.CancelEdit();
+                }
+        }
+
         [Fact]
         public void AFirstStartSeedsTheAllowanceAndTheOptionsAndCountOutliveARestart()
         {
@@ -111,11 +126,12 @@ namespace Landario.Tests
             {
                 Ui.FirstStart();
                 MainForm3 main = CalculationTests.StartWith(CalculationTests.DoorsAndShelves, OneSheet);
+                Assert.All(Typed(main), text => Assert.Equal("12345", text));
                 int green = Color.FromArgb(0, 160, 0).ToArgb();
                 Ui.Answer(form =>
                 {
                     Ui.Find<CheckBox>(form, "chkZoom").Checked = false;
-                    Ui.Find<NumericUpDown>(form, "numMaxInput").Value = 7;
+                    Ui.Find<NumericUpDown>(form, "numMaxInput").Value = 3;
                     Ui.Find<TextBox>(form, "txtFontColor").Text = "#00A000";
                     Ui.Find<NumericUpDown>(form, "numDistanceUp").Value = 40;
                     Ui.Find<NumericUpDown>(form, "numDistanceLeft").Value = 30;
@@ -125,8 +141,7 @@ namespace Landario.Tests
 
                 var picture = Ui.Find<PictureBox>(main, "pictureBox1");
                 Assert.Equal(PictureBoxSizeMode.StretchImage, picture.SizeMode);
-                var grid = Ui.Find<DataGridView>(main, "myDataGridView1");
-                Assert.Equal(new[] { 7, 7 }, new[] { grid.Columns["columnLength1"], grid.Columns["columnWidth1"] }.Select(c => ((DataGridViewTextBoxColumn)c).MaxInputLength));
+                Assert.Equal(new[] { "123", "123", "12345", "123", "123", "12345" }, Typed(main));
                 Ui.Click(Ui.Find<Button>(main, "btnNewCalculation"));
                 var bitmap = (Bitmap)picture.Image;
                 // Not red: labels of waste are drawn red whatever the setting.
@@ -134,20 +149,24 @@ namespace Landario.Tests
                 // The 5 pixels wide left and top border lines lie at DistanceUp and DistanceLeft.
                 Assert.Equal(new[] { true, true, false, false }, new[] { bitmap.GetPixel(38, 600), bitmap.GetPixel(1200, 28), bitmap.GetPixel(98, 600), bitmap.GetPixel(1200, 58) }.Select(c => c.ToArgb() == Color.Blue.ToArgb()));
 
-                bool stayed = false;
+                var stayed = new List<bool>();
                 Ui.Answer(form =>
                 {
-                    Ui.Find<TextBox>(form, "txtFontColor").Text = "no colour";
-                    Ui.Click(Ui.Find<Button>(form, "btnSave"));
-                    stayed = form.Visible;
-                    Ui.Click(Ui.Find<Button>(form, "btnCancel"));
+                    foreach (string colour in new[] { "no colour", "#12345", "12", "Red" })
+                    {
+                        Ui.Find<TextBox>(form, "txtFontColor").Text = colour;
+                        Ui.Click(Ui.Find<Button>(form, "btnSave"));
+                        stayed.Add(form.Visible);
+                    }
                 });
                 Ui.Click(Ui.Find<Button>(main, "btnSettings"));
-                Assert.True(stayed);
-                Assert.Equal(new[] { "The font colour must be a colour name or #RRGGBB." }, Ui.Messages);
+                Assert.Equal(new[] { true, true, true, false }, stayed);
+                Assert.Equal(Enumerable.Repeat("The font colour must be a colour name or #RRGGBB.", 3), Ui.Messages);
 
+                main.Close();
                 Ui.Settings.Reload();
-                Assert.Equal(new object[] { false, 7, green, 40, 30 }, new[] { Ui.Settings["ZoomStreach"], Ui.Settings["MaxInputInCell"], ((Color)Ui.Settings["FontColor"]).ToArgb(), Ui.Settings["DistanceUp"], Ui.Settings["DistanceLeft"] });
+                Assert.Equal(new[] { "123", "123", "12345", "123", "123", "12345" }, Typed(Ui.Start()));
+                Assert.Equal(new object[] { false, 3, Color.Red.ToArgb(), 40, 30 }, new[] { Ui.Settings["ZoomStreach"], Ui.Settings["MaxInputInCell"], ((Color)Ui.Settings["FontColor"]).ToArgb(), Ui.Settings["DistanceUp"], Ui.Settings["DistanceLeft"] });
             });
         }
 

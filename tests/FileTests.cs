@@ -33,6 +33,20 @@ namespace Landario.Tests
         private static string[] Rows(DataGridView grid) => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
             .Select(r => string.Join(",", r.Cells.Cast<DataGridViewCell>().Take(6).Select(c => c.Value))).ToArray();
 
+        /// <summary>How the visible check boxes of the committed rows are drawn: the dark pixels in each cell.</summary>
+        private static int[] Drawn(DataGridView grid)
+        {
+            using (var bitmap = new Bitmap(grid.Width, grid.Height))
+            {
+                grid.DrawToBitmap(bitmap, new Rectangle(Point.Empty, grid.Size));
+                return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).SelectMany(r => r.Cells.OfType<DataGridViewCheckBoxCell>().Where(c => c.Visible)).Select(c =>
+                {
+                    Rectangle cell = grid.GetCellDisplayRectangle(c.ColumnIndex, c.RowIndex, false);
+                    return Enumerable.Range(cell.X, cell.Width).Sum(x => Enumerable.Range(cell.Y, cell.Height).Count(y => bitmap.GetPixel(x, y).GetBrightness() < 0.3));
+                }).ToArray();
+            }
+        }
+
         /// <summary>Queues the answers to the dialogs that follow, then clicks the named control.</summary>
         private static void Click(Control main, string name, params Action<Form>[] answers)
         {
@@ -98,6 +112,7 @@ namespace Landario.Tests
             string[] pieces = Rows(Grid(main, 1)), sheets = Rows(Grid(main, 2));
             Assert.Equal(new[] { "600,400,4,door,False,True", "1000,500,2,shelf,True,False" }, pieces);
             Assert.Equal(new[] { "2440,1220,3,,True,True", "2000,1000,5,,True,True" }, sheets);
+            int[][] drawn = { Drawn(Grid(main, 1)), Drawn(Grid(main, 2)) };
             Click(main, "pictureBoxSaveItems", Ui.FileName(Path.Combine(dir, "pieces.txt")));
             Click(main, "pictureBoxSaveSizes", Ui.FileName(Path.Combine(dir, "sheets.txt")));
             main.Close();
@@ -107,6 +122,11 @@ namespace Landario.Tests
             Click(main, "pictureBoxLoadSizes", Ui.FileName(Path.Combine(dir, "sheets.txt")));
             Assert.Equal(pieces, Rows(Grid(main, 1)));
             Assert.Equal(sheets, Rows(Grid(main, 2)));
+            Assert.Equal(drawn, new[] { Drawn(Grid(main, 1)), Drawn(Grid(main, 2)) });
+            foreach (var (grid, row, column) in new[] { (1, 0, 4), (1, 1, 0), (2, 1, 5), (2, 0, 0) })
+                Press(Grid(main, grid), row, column);
+            Assert.Equal(new[] { "600,400,4,door,True,True", "1000,500,2,shelf,True,False" }, Rows(Grid(main, 1)));
+            Assert.Equal(new[] { "2440,1220,3,,True,True", "2000,1000,5,,True,False" }, Rows(Grid(main, 2)));
         });
 
         [Fact]
@@ -129,8 +149,17 @@ namespace Landario.Tests
         public void SaveImageWritesTheChosenPagesAsPictures() => Run(dir =>
         {
             MainForm3 main = CalculationTests.Calculated(CalculationTests.DoorsAndShelves, ThreeSizes);
+            // The whole prompt shows, beside the buttons and above the box.
+            var fits = new List<bool>();
             foreach (var (name, pages) in new[] { ("one", "2"), ("all", "*"), ("range", "2-4") })
-                Click(main, "btnSaveImage", Ui.FileName(Path.Combine(dir, name)), Ui.Input(pages));
+                Click(main, "btnSaveImage", Ui.FileName(Path.Combine(dir, name)), form =>
+                {
+                    Label prompt = Ui.All<Label>(form).Single();
+                    Size text = TextRenderer.MeasureText(prompt.Text, prompt.Font);
+                    fits.Add(prompt.Left + text.Width < Ui.All<Button>(form).Min(b => b.Left) && prompt.Top + text.Height < Ui.All<TextBox>(form).Single().Top);
+                    Ui.Input(pages)(form);
+                });
+            Assert.Equal(new[] { true, true, true }, fits);
 
             Assert.Equal(new[] { "all_1.png", "all_2.png", "all_3.png", "all_4.png", "one_2.png", "range_2.png", "range_3.png", "range_4.png" }, Files(dir));
             // Each file holds the picture that the main window shows on its page.

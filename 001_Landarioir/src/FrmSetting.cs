@@ -69,7 +69,8 @@ namespace Landario.ir
 
         private void BtnSave_Click(object sender, EventArgs e)
         {
-            // An empty text gives Color.Empty rather than an exception, so it counts as not parsed.
+            // An empty text gives Color.Empty rather than an exception, so it counts as not parsed;
+            // so does a number without alpha, such as "#12345", which would draw invisibly.
             Color fontColor;
             try
             {
@@ -79,7 +80,7 @@ namespace Landario.ir
             {
                 fontColor = Color.Empty;
             }
-            if (fontColor.IsEmpty)
+            if (fontColor.IsEmpty || fontColor.A == 0)
             {
                 MessageBox.Show("The font colour must be a colour name or #RRGGBB.", Text,
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -20,17 +20,16 @@ namespace Landario.ir
     public partial class MainForm3
     {
         /// <summary>
-        /// The uncommitted new row counts in Rows.Count, so with the default grid settings both
-        /// tests pass even when no row has been typed.
+        /// The uncommitted new row counts in Rows.Count, so a grid needs more than that one row.
         /// </summary>
         private bool ValidateGrids()
         {
-            if (myDataGridView2.Rows.Count <= 0)
+            if (myDataGridView2.Rows.Count <= 1)
             {
                 MessageBox.Show(a.ab.aca());
                 return false;
             }
-            if (myDataGridView1.Rows.Count <= 0)
+            if (myDataGridView1.Rows.Count <= 1)
             {
                 MessageBox.Show(a.ab.acb());
                 return false;
@@ -181,11 +180,11 @@ namespace Landario.ir
                             int length = int.Parse(row[1].ToString());
                             int width = int.Parse(row[2].ToString());
                             bool canRotate = Convert.ToBoolean(row[4]);
-                            // rowIndex is the table row, which differs from the grid row when
-                            // empty grid rows were skipped. demandIndex is the running expanded
-                            // index; it is stored as IdExternal and is the hash key that
-                            // FillSheetDrawing looks up.
-                            opt2dx.SetDemandPiece(demandIndex, length, width, canRotate ? 1 : 0, rowIndex, 0);
+                            // row[0] is the grid row, which differs from the table row when empty
+                            // grid rows were skipped. demandIndex is the running expanded index;
+                            // it is stored as IdExternal and is the hash key that FillSheetDrawing
+                            // looks up.
+                            opt2dx.SetDemandPiece(demandIndex, length, width, canRotate ? 1 : 0, Convert.ToInt32(row[0]), 0);
                             _piecesDemandArrayList.Add(new Piece { Name = name, Id = rowIndex, IdExternal = demandIndex, Length = length, Width = width });
                             hashDemandNameCountLengthWidth.Add(demandIndex,
                                 row[6]?.ToString() + a.ab.ace() + int.Parse(row[1].ToString()) + a.ab.acd() + int.Parse(row[2].ToString()));

@@ -43,8 +43,9 @@ namespace Landario.ir
 
         /// <summary>
         /// Copies each filled row of myDataGridView1 into the table. Rows with a null in the first
-        /// three cells, or with a first cell equal to a.ab.rn(), are skipped. Any conversion or
-        /// null failure shows a message and returns null, which stops FermiCalculation.
+        /// three cells, or with a first cell equal to a.ab.rn(), are skipped; every grid row takes a
+        /// new row, so position 0 holds the grid row. Any conversion or null failure shows a
+        /// message and returns null, which stops FermiCalculation.
         /// </summary>
         private DataTable NewMethod()
         {
@@ -142,7 +143,8 @@ namespace Landario.ir
 
         /// <summary>
         /// Position 0 is an auto-increment primary key. With the default seed 0 and step 1, rows
-        /// are numbered 0, 1, 2 in insertion order, the same as their position.
+        /// are numbered 0, 1, 2 as NewRow creates them, so a row that is never added keeps its
+        /// number from the rows after it.
         /// </summary>
         private DataTable CreatRepocyTable()
         {

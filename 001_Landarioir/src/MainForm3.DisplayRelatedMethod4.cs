@@ -67,13 +67,13 @@ namespace Landario.ir
                                 myDataGridView1.Rows[i].Cells[2].Value = words[2];
                                 myDataGridView1.Rows[i].Cells[3].Value = words[3];
                                 // Fields 4 and 5 must parse as booleans, True or False in any
-                                // case, and the cell gets a.ab.aeb() or a.ab.aea(). A parse
-                                // failure is only logged to the console, and the rows loaded so
-                                // far stay.
-                                myDataGridView1.Rows[i].Cells[4].Value = Convert.ToBoolean(words[4])
-                                    ? a.ab.aeb() : a.ab.aea();
-                                myDataGridView1.Rows[i].Cells[5].Value = Convert.ToBoolean(words[5])
-                                    ? a.ab.aeb() : a.ab.aea();
+                                // case, and the cell gets a.ab.aeb() or a.ab.aea() as a bool, the
+                                // only value Mono draws in a check box. A parse failure is only
+                                // logged to the console, and the rows loaded so far stay.
+                                myDataGridView1.Rows[i].Cells[4].Value = Convert.ToBoolean(Convert.ToBoolean(words[4])
+                                    ? a.ab.aeb() : a.ab.aea());
+                                myDataGridView1.Rows[i].Cells[5].Value = Convert.ToBoolean(Convert.ToBoolean(words[5])
+                                    ? a.ab.aeb() : a.ab.aea());
                             }
                         }
 
@@ -137,7 +137,7 @@ namespace Landario.ir
                             // Field 4 of the line is ignored; the rotate cell always gets
                             // a.ab.wa(), which NewMethodRequests reads as true.
                             firstDemandRow.Cells[4].Value = a.ab.wa();
-                            firstDemandRow.Cells[5].Value = words[5];
+                            firstDemandRow.Cells[5].Value = Convert.ToBoolean(words[5]);
                             myDataGridView2.Rows.Add(firstDemandRow);
                         }
                     }

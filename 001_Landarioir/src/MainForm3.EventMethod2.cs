@@ -163,7 +163,8 @@ namespace Landario.ir
         }
         /// <summary>
         /// The editing TextBox is reused between cells, so the handler is removed first and added
-        /// back only for columns 0 to 2; the name cells accept any key.
+        /// back only for columns 0 to 2; the name cells accept any key. Those columns' input length
+        /// is put on the TextBox too, because Mono keeps it on the column.
         /// </summary>
         private void myDataGridView2_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
@@ -174,6 +175,7 @@ namespace Landario.ir
                 if (tb != null)
                 {
                     tb.KeyPress += tbb_KeyPress;
+                    tb.MaxLength = ((DataGridViewTextBoxColumn)myDataGridView2.CurrentCell.OwningColumn).MaxInputLength;
                 }
             }
         }
@@ -186,6 +188,7 @@ namespace Landario.ir
                 if (tb != null)
                 {
                     tb.KeyPress += tbb_KeyPress;
+                    tb.MaxLength = ((DataGridViewTextBoxColumn)myDataGridView1.CurrentCell.OwningColumn).MaxInputLength;
                 }
             }
         }

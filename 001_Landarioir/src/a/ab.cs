@@ -46,7 +46,7 @@ namespace Landario.ir.a
         public static string adi() { return "System.String"; }
         public static string adj() { return "Sheets"; }
         public static string adk() { return "/"; }
-        public static string ado() { return "Pages to save: a page number, * for all pages, or a range such as 2-4"; }
+        public static string ado() { return "Pages to save: a page number,\r\n* for all pages, or a range\r\nsuch as 2-4"; }
         public static string adp() { return "Save sheet images"; }
         public static string adq() { return "_"; }
         public static string adr() { return ".png"; }
