@@ -142,6 +142,10 @@ namespace Landario.Tests
                 Click(main, box, Ui.FileName(Path.Combine(dir, "rows.csv")));
                 Assert.Equal(new[] { "600,400,4,door,True,True", "1000,500,2,shelf," + rotate + ",True" }, Rows(Grid(main, grid)));
             }
+            // An Active field that is not True or False goes into the sheets grid as its text.
+            File.WriteAllText(Path.Combine(dir, "bad.txt"), "2440,1220,5,,True,True\r\n2000,1000,3,,True,maybe\r\n");
+            Click(main, "pictureBoxLoadSizes", Ui.FileName(Path.Combine(dir, "bad.txt")));
+            Assert.Equal(new[] { "2440,1220,5,,True,True", "2000,1000,3,,True,maybe" }, Rows(Grid(main, 2)));
             Assert.Empty(Ui.Messages);
         });
 

@@ -137,7 +137,7 @@ namespace Landario.ir
                             // Field 4 of the line is ignored; the rotate cell always gets
                             // a.ab.wa(), which NewMethodRequests reads as true.
                             firstDemandRow.Cells[4].Value = a.ab.wa();
-                            firstDemandRow.Cells[5].Value = Convert.ToBoolean(words[5]);
+                            firstDemandRow.Cells[5].Value = bool.TryParse(words[5], out bool active) ? active : (object)words[5];
                             myDataGridView2.Rows.Add(firstDemandRow);
                         }
                     }
