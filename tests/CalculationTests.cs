@@ -55,7 +55,10 @@ namespace Landario.Tests
             Ui.Run(() =>
             {
                 Ui.FirstStart();
-                MainForm3 main = Calculated(DoorsAndShelves, new[] { new object[] { 2440, 1220, 3 } });
+                MainForm3 main = StartWith(DoorsAndShelves, new[] { new object[] { 2440, 1220, 3 }, new object[] { 3000 } });
+                // A sheet row whose width cell holds nothing, as a cleared cell does on .NET, is left out.
+                Ui.Find<DataGridView>(main, "myDataGridView2").Rows[1].Cells[1].Value = null;
+                Ui.Click(Ui.Find<Button>(main, "btnNewCalculation"));
 
                 Assert.Equal("1 / 1", Page(main));
                 Assert.Equal("Remaining: 99 sheets", Text(main, "lblRemainingCount"));
@@ -241,13 +244,19 @@ namespace Landario.Tests
                         menu.Single(item => item.Text == layout).PerformClick();
                         seen.Add(layout + " " + picture.Image.Size);
                     }
+                    System.Drawing.Image shown = picture.Image;
                     Ui.Raise(form, "ProcessCmdKey", new Message(), Keys.Right);
                     seen.Add(form.Text);
+                    // The view turned from is let go.
+                    Assert.Throws<System.ArgumentException>(() => shown.Width);
                     Ui.Raise(picture, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
                     seen.Add(form.Text);
                     form.Close();
                 });
                 Ui.Click(Ui.Find<PictureBox>(main, "pictureBoxMaximize"));
+                // The eight-sheet view lays its 2640 x 1420 tiles two to a row, 30 apart: four rows fit.
+                Ui.Raise(Ui.Find<Button>(main, "btnMultiPage"), "OnClick", System.EventArgs.Empty);
+                Assert.True(Ui.Find<PictureBox>(main, "pictureBox1").Image.Height >= 4 * 1420 + 3 * 30);
 
                 Assert.Equal(new[]
                 {

@@ -113,6 +113,9 @@ namespace Landario.Tests
             Assert.Equal(new[] { "600,400,4,door,False,True", "1000,500,2,shelf,True,False" }, pieces);
             Assert.Equal(new[] { "2440,1220,3,,True,True", "2000,1000,5,,True,True" }, sheets);
             int[][] drawn = { Drawn(Grid(main, 1)), Drawn(Grid(main, 2)) };
+            // A name longer than the file system takes cannot be opened, and the save says so.
+            Click(main, "pictureBoxSaveItems", Ui.FileName(Path.Combine(dir, new string('p', 300) + ".txt")));
+            Assert.Single(Ui.Messages);
             Click(main, "pictureBoxSaveItems", Ui.FileName(Path.Combine(dir, "pieces.txt")));
             Click(main, "pictureBoxSaveSizes", Ui.FileName(Path.Combine(dir, "sheets.txt")));
             main.Close();
@@ -203,6 +206,10 @@ namespace Landario.Tests
             }
 
             Assert.Equal(new[] { "writer0_1.dxf", "writer0_2.dxf", "writer1_1.dxf", "writer1_2.dxf" }, Files(dir));
+            // A sheet's file that cannot be written, here a folder of that name, is reported.
+            Directory.CreateDirectory(Path.Combine(dir, "taken1.dxf"));
+            Click(main, "btnSaveDxf", Ui.FileName(Path.Combine(dir, "taken")));
+            Assert.Single(Ui.Messages);
             var optimizer = Ui.Get<ICuttingOptimizer>(typeof(MainForm3), "opt2dx");
             foreach (var (writer, outline) in new[] { (0, "POLYLINE"), (1, "LWPOLYLINE") })
                 for (int sheet = 0; sheet < 2; sheet++)
@@ -253,7 +260,8 @@ namespace Landario.Tests
         public void TheRightClickMenuCutsCopiesAndPastesCells() => Run(dir =>
         {
             DataGridView grid = Grid(CalculationTests.StartWith(CalculationTests.DoorsAndShelves, new object[0][]), 1);
-            foreach (var (row, column, item, clipboard) in new[] { (0, 3, "Copy", "door"), (1, 3, "Paste", "door"), (0, 0, "Cut", "600"), (1, 1, "Paste", "600") })
+            // Copying the emptied cell leaves the clipboard as it was.
+            foreach (var (row, column, item, clipboard) in new[] { (0, 3, "Copy", "door"), (1, 3, "Paste", "door"), (0, 0, "Cut", "600"), (0, 0, "Copy", "600"), (1, 1, "Paste", "600") })
             {
                 Press(grid, row, column);
                 Menu(grid, row, column, item);

@@ -2,6 +2,7 @@
  * The optimizer library's jobs as its example uses them: a guillotine run through
  * ICuttingOptimizer, and the finish and progress events through IEventRegistration.
  */
+using System;
 using System.Collections.Generic;
 using CuttingOptimizer;
 using Stubs;
@@ -55,6 +56,10 @@ namespace Landario.Tests
             optimizer.NumberOfDemandPieces = 2;
             optimizer.SetDemandPiece(0, 100, 100, 0, 0, 0);
             optimizer.SetDemandPiece(1, 100, 100, 0, 1, 0);
+            optimizer.StartGuillotine();
+            // Disposing the events unadvises every sink; releasing the connection point then
+            // throws, as the stand-in's is no COM object.
+            Assert.Throws<ArgumentException>(() => Ui.Get<IDisposable>(optimizer, "events").Dispose());
             optimizer.StartGuillotine();
 
             Assert.Equal(new[] { "progress 1", "progress 2", "finish" }, heard);

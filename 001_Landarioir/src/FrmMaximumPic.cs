@@ -35,6 +35,10 @@ namespace Landario.ir
         /// afterwards by SetNumberPage.
         /// </summary>
         private int PerPage;
+        /// <summary>
+        /// Draws every divider between the pages; made once, as the pen is a GDI object.
+        /// </summary>
+        private static readonly Pen DividerPen = new Pen(Color.Black, 10);
 
         private IContainer components;
         private PictureBox pictureBox1;
@@ -239,6 +243,7 @@ namespace Landario.ir
                 // The one-element array only serves as the out target for SetPic.
                 frmMain.SetPic(_curPage, out bitmaps[0]);
 
+                pictureBox1.Image?.Dispose();
                 pictureBox1.Image = bitmaps[0];
                 // Records the layout only after the image is set, so a failure leaves PerPage and
                 // the saved setting unchanged.
@@ -269,9 +274,12 @@ namespace Landario.ir
 
                     Point[] p2 = {new Point(w, 0), new Point(w, h*2)};
                     // A 10-pixel black divider between the two pages at x = w.
-                    g.DrawLines(new Pen(Color.Black, 10), p2);
+                    g.DrawLines(DividerPen, p2);
                 }
+                pictureBox1.Image?.Dispose();
                 pictureBox1.Image = bitmap;
+                foreach (Bitmap page in bitmaps)
+                    page.Dispose();
                 SetNumberPage(2);
             }
             catch (Exception)
@@ -308,10 +316,13 @@ namespace Landario.ir
                     // cells.
                     Point[] p1 = {new Point(0, h), new Point(w*2, h)};
                     Point[] p2 = {new Point(w, 0), new Point(w, h*2)};
-                    g.DrawLines(new Pen(Color.Black, 10), p1);
-                    g.DrawLines(new Pen(Color.Black, 10), p2);
+                    g.DrawLines(DividerPen, p1);
+                    g.DrawLines(DividerPen, p2);
                 }
+                pictureBox1.Image?.Dispose();
                 pictureBox1.Image = bitmap;
+                foreach (Bitmap page in bitmaps)
+                    page.Dispose();
                 SetNumberPage(4);
             }
             catch (Exception)
@@ -420,12 +431,15 @@ namespace Landario.ir
                     Point[] p2 = {new Point(w, 0), new Point(w, h*2)};
                     Point[] p3 = {new Point(w*2, 0), new Point(w*2, h*2)};
                     Point[] p4 = {new Point(w*3, 0), new Point(w*3, h*2)};
-                    g.DrawLines(new Pen(Color.Black, 10), p1);
-                    g.DrawLines(new Pen(Color.Black, 10), p2);
-                    g.DrawLines(new Pen(Color.Black, 10), p3);
-                    g.DrawLines(new Pen(Color.Black, 10), p4);
+                    g.DrawLines(DividerPen, p1);
+                    g.DrawLines(DividerPen, p2);
+                    g.DrawLines(DividerPen, p3);
+                    g.DrawLines(DividerPen, p4);
                 }
+                pictureBox1.Image?.Dispose();
                 pictureBox1.Image = bitmap;
+                foreach (Bitmap page in bitmaps)
+                    page.Dispose();
                 SetNumberPage(6);
             }
             catch (Exception)
@@ -470,12 +484,15 @@ namespace Landario.ir
                     Point[] p2 = {new Point(w, 0), new Point(w, h*2)};
                     Point[] p3 = {new Point(w*2, 0), new Point(w*2, h*2)};
                     Point[] p4 = {new Point(w*3, 0), new Point(w*3, h*2)};
-                    g.DrawLines(new Pen(Color.Black, 10), p1);
-                    g.DrawLines(new Pen(Color.Black, 10), p2);
-                    g.DrawLines(new Pen(Color.Black, 10), p3);
-                    g.DrawLines(new Pen(Color.Black, 10), p4);
+                    g.DrawLines(DividerPen, p1);
+                    g.DrawLines(DividerPen, p2);
+                    g.DrawLines(DividerPen, p3);
+                    g.DrawLines(DividerPen, p4);
                 }
+                pictureBox1.Image?.Dispose();
                 pictureBox1.Image = bitmap;
+                foreach (Bitmap page in bitmaps)
+                    page.Dispose();
                 SetNumberPage(8);
             }
             catch (Exception)
@@ -526,12 +543,15 @@ namespace Landario.ir
                     Point[] p2 = {new Point(0, h*2), new Point(w*3, h*2)};
                     Point[] p3 = {new Point(w, 0), new Point(w, h*3)};
                     Point[] p4 = {new Point(w*2, 0), new Point(w*2, h*3)};
-                    g.DrawLines(new Pen(Color.Black, 10), p1);
-                    g.DrawLines(new Pen(Color.Black, 10), p2);
-                    g.DrawLines(new Pen(Color.Black, 10), p3);
-                    g.DrawLines(new Pen(Color.Black, 10), p4);
+                    g.DrawLines(DividerPen, p1);
+                    g.DrawLines(DividerPen, p2);
+                    g.DrawLines(DividerPen, p3);
+                    g.DrawLines(DividerPen, p4);
                 }
+                pictureBox1.Image?.Dispose();
                 pictureBox1.Image = bitmap;
+                foreach (Bitmap page in bitmaps)
+                    page.Dispose();
                 SetNumberPage(9);
             }
             catch (Exception)

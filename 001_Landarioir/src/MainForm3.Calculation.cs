@@ -466,6 +466,13 @@ namespace Landario.ir
             {
                 int demandValue5, demandValue6, demandId, demandValue9;
                 opt2dx.GetUtilizedDemandPiece(sheetIndex, demandIndex, out x1, out y1, out x2, out y2, out demandValue5, out demandValue6, out demandId, out unused, out demandValue9);
+                if (distanceEdge)
+                {
+                    x1 += distance;
+                    y1 += distance;
+                    x2 += distance;
+                    y2 += distance;
+                }
                 label = new c.m();
                 label.bt(sheetIndex, Convert.ToSingle((y2 + y1) / 2) - 50f + settings.DistanceUp, Convert.ToSingle((x2 + x1) / 2) - 50f + settings.DistanceLeft,
                     hashDemandNameCountLengthWidth[demandId].ToString());

@@ -36,6 +36,7 @@ namespace Landario.ir
         /// </summary>
         private void ClearRepositoryUseBefor()
         {
+            pictureBox1.Image?.Dispose();
             pictureBox1.Image = null;
             lblAverageUtilization.Text = string.Empty;
             lblSheetUtilization.Text = string.Empty;
@@ -121,8 +122,8 @@ namespace Landario.ir
             for (var j = 0; j < myDataGridView2.Rows.Count; j++)
             {
                 var demandDtRow = partDataTable.NewRow();
-                if (myDataGridView2.Rows[j].Cells[0].Value != null && myDataGridView2.Rows[j].Cells[0].Value != null &&
-                    myDataGridView2.Rows[j].Cells[0].Value != null &&
+                if (myDataGridView2.Rows[j].Cells[0].Value != null && myDataGridView2.Rows[j].Cells[1].Value != null &&
+                    myDataGridView2.Rows[j].Cells[2].Value != null &&
                     myDataGridView2.Rows[j].Cells[0].Value.ToString() != a.ab.rn())
                 {
                     demandDtRow[a.ab.acx()] = Convert.ToInt64(myDataGridView2.Rows[j].Cells[0].Value.ToString()).ToString();

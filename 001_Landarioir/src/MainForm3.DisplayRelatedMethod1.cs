@@ -37,6 +37,7 @@ namespace Landario.ir
                 currentPageIndex = sheetEnumeratorIndex;
                 Bitmap bmp;
                 SetPic(currentPageIndex, out bmp);
+                pictureBox1.Image?.Dispose();
                 pictureBox1.Image = bmp;
                 c.i.ay = currentPageIndex + 1;
                 ClearStatusParameters();

@@ -33,7 +33,7 @@ namespace Landario.ir
         {
             if (cptPage > 0)
             {
-                var saveFileDialog1 = new SaveFileDialog();
+                using var saveFileDialog1 = new SaveFileDialog();
 
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {

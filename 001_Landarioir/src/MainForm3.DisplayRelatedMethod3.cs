@@ -49,8 +49,8 @@ namespace Landario.ir
         }
 
         /// <summary>
-        /// Same format as SaveExcelSizes, for myDataGridView1. Any error while building or writing
-        /// is swallowed, so a failed save shows no message.
+        /// Same format as SaveExcelSizes, for myDataGridView1. An error while building or writing
+        /// is shown in a message.
         /// </summary>
         private void SaveExcelItems()
         {
@@ -81,8 +81,9 @@ namespace Landario.ir
                         streamWriter.Close();
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
         }

@@ -68,8 +68,8 @@ namespace Landario.ir
                                 myDataGridView1.Rows[i].Cells[3].Value = words[3];
                                 // Fields 4 and 5 must parse as booleans, True or False in any
                                 // case, and the cell gets a.ab.aeb() or a.ab.aea() as a bool, the
-                                // only value Mono draws in a check box. A parse failure is only
-                                // logged to the console, and the rows loaded so far stay.
+                                // only value Mono draws in a check box. A parse failure is shown
+                                // in a message, and the rows loaded so far stay.
                                 myDataGridView1.Rows[i].Cells[4].Value = Convert.ToBoolean(Convert.ToBoolean(words[4])
                                     ? a.ab.aeb() : a.ab.aea());
                                 myDataGridView1.Rows[i].Cells[5].Value = Convert.ToBoolean(Convert.ToBoolean(words[5])
@@ -84,7 +84,7 @@ namespace Landario.ir
                 }
                 catch (Exception exc)
                 {
-                    Console.WriteLine(exc);
+                    MessageBox.Show(exc.Message);
                 }
             }
             // Reached on every path, so the row defaults resume afterwards.

@@ -38,8 +38,8 @@ namespace Landario.ir
         /// <summary>
         /// Writes one file per sheet, named the chosen path plus the one-based sheet number and
         /// a.ab.aef(). DxfAlgoritm 0 writes the text built in content, 1 saves the DxfMaker object,
-        /// and any other value writes nothing. Any exception ends the loop silently, so the later
-        /// sheets are not written.
+        /// and any other value writes nothing. An exception ends the loop and is shown in a
+        /// message, and the later sheets are not written.
         /// </summary>
         private void DxfPicSave()
         {
@@ -78,9 +78,9 @@ namespace Landario.ir
                                 }
                             }
                         }
-                        catch
+                        catch (Exception ex)
                         {
-                            // ignored
+                            MessageBox.Show(ex.Message);
                         }
                     }
                 }

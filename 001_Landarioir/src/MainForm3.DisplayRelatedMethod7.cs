@@ -9,8 +9,8 @@ namespace Landario.ir
     {
         private void DisplayRelatedMethod8()
         {
-            c.f frmInfo = new c.f();
-            frmInfo.ShowDialog();
+            using (c.f frmInfo = new c.f())
+                frmInfo.ShowDialog();
         }
     }
 }

@@ -29,14 +29,16 @@ namespace Landario.ir
                 lblSheetUtilization.Text = a.ab.aco() + FormatUtilization(utilization.ToString()) + a.ab.yg();
                 try
                 {
-                    bmp = new Bitmap(width + 200, length + 200);
+                    var sheetBitmap = new Bitmap(width + 200, length + 200);
+                    bmp.Dispose();
+                    bmp = sheetBitmap;
                 }
                 catch
                 {
                 }
                 break;
             }
-            Graphics graphics = Graphics.FromImage(bmp);
+            using Graphics graphics = Graphics.FromImage(bmp);
             graphics.Clear(Color.White);
             DrawSheet(graphics, sheetIndex);
         }
@@ -66,7 +68,9 @@ namespace Landario.ir
                     lblSheetUtilization.Text = a.ab.aco() + FormatUtilization(utilization.ToString()) + a.ab.yg();
                     try
                     {
-                        sheetBitmaps[i] = new Bitmap(width + 200, length + 200);
+                        var sheetBitmap = new Bitmap(width + 200, length + 200);
+                        sheetBitmaps[i].Dispose();
+                        sheetBitmaps[i] = sheetBitmap;
                         totalHeight += length;
                         totalWidth += width;
                     }
@@ -75,13 +79,15 @@ namespace Landario.ir
                     }
                     break;
                 }
-                Graphics graphics = Graphics.FromImage(sheetBitmaps[i]);
+                using Graphics graphics = Graphics.FromImage(sheetBitmaps[i]);
                 graphics.Clear(Color.White);
                 DrawSheet(graphics, sheetIndex + i);
             }
-            // The summed sizes are divided by multi / 2, which is 4 for 8 sheets: eight sheets
-            // 1000 wide give 2000, and the canvas adds 500 on each axis.
-            totalHeight /= multi / 2;
+            // The summed widths are divided by multi / 2, which is 4 for 8 sheets: eight sheets
+            // 1000 wide give 2000, so the tiles go two to a row and eight take four rows. The
+            // height is half the summed lengths plus 230 a row for the tile margin and the gap,
+            // and the canvas adds 500 on each axis.
+            totalHeight = totalHeight / 2 + multi / 2 * 230;
             totalWidth /= multi / 2;
             bmpMulti = new Bitmap(totalWidth + 500, totalHeight + 500);
             using (Graphics graphics = Graphics.FromImage(bmpMulti))
@@ -101,6 +107,8 @@ namespace Landario.ir
                     }
                 }
             }
+            foreach (Bitmap sheetBitmap in sheetBitmaps)
+                sheetBitmap.Dispose();
         }
 
         /// <summary>
@@ -110,16 +118,16 @@ namespace Landario.ir
         /// </summary>
         private void DrawSheet(Graphics graphics, int sheetIndex)
         {
-            var pen = new Pen(Color.FromArgb(255, 0, 0, 255), 5f);
+            using var pen = new Pen(Color.FromArgb(255, 0, 0, 255), 5f);
             pen.Alignment = PenAlignment.Center;
-            var fontBrush = new SolidBrush(Properties.Settings.Default.FontColor);
-            var markedBrush = new SolidBrush(Color.Red);
+            using var fontBrush = new SolidBrush(Properties.Settings.Default.FontColor);
+            using var markedBrush = new SolidBrush(Color.Red);
             FontStyle fontStyle = FontStyle.Regular;
             if (Properties.Settings.Default.FontBold)
             {
                 fontStyle = FontStyle.Bold;
             }
-            var font = new Font(Properties.Settings.Default.FontName, Properties.Settings.Default.FontSize, fontStyle);
+            using var font = new Font(Properties.Settings.Default.FontName, Properties.Settings.Default.FontSize, fontStyle);
 
             foreach (c.k line in _linesArrayList)
             {
@@ -132,7 +140,7 @@ namespace Landario.ir
             }
 
             // Alpha 100 keeps the cut lines visible through the waste fill drawn over them.
-            Brush wasteBrush = new SolidBrush(Color.FromArgb(100, Color.Thistle));
+            using Brush wasteBrush = new SolidBrush(Color.FromArgb(100, Color.Thistle));
             foreach (c.l rectangle in _rectangleArrayList)
             {
                 int index, top, bottom, left, right;

@@ -25,8 +25,8 @@ namespace Landario.ir
             if (opt2dx != null)
                 if (this.cptPage > this.currentPageIndex)
                 {
-                    FrmReport frmReport = new FrmReport(shetOutputPieceArray[currentPageIndex], physicalUtilizationArray[currentPageIndex]);
-                    frmReport.ShowDialog();
+                    using (FrmReport frmReport = new FrmReport(shetOutputPieceArray[currentPageIndex], physicalUtilizationArray[currentPageIndex]))
+                        frmReport.ShowDialog();
                 }
         }
         private void OptmazeLable(object sender, EventArgs e)
@@ -35,14 +35,16 @@ namespace Landario.ir
         }
         /// <summary>
         /// The dialog works on the grid itself. Adding the grid back to the panel re-parents it
-        /// here, since a control has only one parent at a time.
+        /// here, since a control has only one parent at a time, and before the dialog is disposed.
         /// </summary>
         private void GridDataMaximize(DataGridView dataGridView, Panel panel)
         {
-            FrmMaximize frmMaximize = new FrmMaximize(dataGridView);
-            frmMaximize.ShowDialog();
-            dataGridView = frmMaximize.DataGridView;
-            panel.Controls.Add(dataGridView);
+            using (FrmMaximize frmMaximize = new FrmMaximize(dataGridView))
+            {
+                frmMaximize.ShowDialog();
+                dataGridView = frmMaximize.DataGridView;
+                panel.Controls.Add(dataGridView);
+            }
         }
         private void AddReportPageHeader(object sender, EventArgs e)
         {
@@ -50,7 +52,7 @@ namespace Landario.ir
         }
         public void PrintRichTextContents()
         {
-            PrintDocument pd = new PrintDocument();
+            using PrintDocument pd = new PrintDocument();
             // Removing before adding leaves exactly one subscription of each handler.
             pd.BeginPrint -= PdBeginPrint;
             pd.PrintPage -= PdPrintPage;
@@ -146,14 +148,15 @@ namespace Landario.ir
         }
         /// <summary>
         /// Copies the single selected cell and then empties it; nothing happens when several cells
-        /// are selected. ExternalException is what Clipboard throws when it cannot be opened.
+        /// are selected or the cell is empty. ExternalException is what Clipboard throws when it
+        /// cannot be opened.
         /// </summary>
         private void Dgv_CopyClick(object sender, EventArgs e)
         {
             if (myDataGridView1.GetCellCount(DataGridViewElementStates.Selected) > 0)
                 try
                 {
-                    if (myDataGridView1.SelectedCells.Count == 1)
+                    if (myDataGridView1.SelectedCells.Count == 1 && !string.IsNullOrEmpty(myDataGridView1.SelectedCells[0].Value?.ToString()))
                     {
                         System.Windows.Forms.Clipboard.Clear();
                         System.Windows.Forms.Clipboard.SetText(
@@ -169,14 +172,14 @@ namespace Landario.ir
         }
         /// <summary>
         /// Like Dgv_CopyClick, but leaves the cell as it is; it also acts only when exactly one
-        /// cell is selected.
+        /// cell is selected and it is not empty.
         /// </summary>
         private void Dgv_CopyAllClick(object sender, EventArgs e)
         {
             if (myDataGridView1.GetCellCount(DataGridViewElementStates.Selected) > 0)
                 try
                 {
-                    if (myDataGridView1.SelectedCells.Count == 1)
+                    if (myDataGridView1.SelectedCells.Count == 1 && !string.IsNullOrEmpty(myDataGridView1.SelectedCells[0].Value?.ToString()))
                     {
                         System.Windows.Forms.Clipboard.Clear();
                         System.Windows.Forms.Clipboard.SetText(myDataGridView1.SelectedCells[0].Value.ToString());
@@ -215,6 +218,7 @@ namespace Landario.ir
             {
                 Bitmap bmp;
                 SetPic(currentPageIndex, out bmp, 8);
+                pictureBox1.Image?.Dispose();
                 pictureBox1.Image = bmp;
                 c.i.ay = currentPageIndex + 1;
                 ClearStatusParameters();
@@ -223,7 +227,7 @@ namespace Landario.ir
         #region Handel
         /// <summary>
         /// Every listed control pages the drawing on the wheel. CliseEvent removes each
-        /// subscription again, including the second one on txtMargin1.
+        /// subscription again.
         /// </summary>
         private void AttachMouseWheelEvents()
         {
@@ -249,7 +253,6 @@ namespace Landario.ir
             checkSize.MouseWheel += PublicButtonsClass_MouseWheel;
             checkBoxRotateColumn.MouseWheel += PublicButtonsClass_MouseWheel;
             checkBoxOnlyOnePage.MouseWheel += PublicButtonsClass_MouseWheel;
-            txtMargin1.MouseWheel += PublicButtonsClass_MouseWheel;
             txtMargin2.MouseWheel += PublicButtonsClass_MouseWheel;
             txtMargin4.MouseWheel += PublicButtonsClass_MouseWheel;
             txtMargin3.MouseWheel += PublicButtonsClass_MouseWheel;

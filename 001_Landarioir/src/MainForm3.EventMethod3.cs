@@ -66,15 +66,14 @@ namespace Landario.ir
             }
         }
         /// <summary>
-        /// The key codes for Left, Up, Right and Down are 37 to 40. The first test holds for keys
-        /// outside that range and the second holds for every key, so a non-arrow key runs BeforPage
-        /// and then NextPage. ProcessCmdKey takes the arrow keys earlier.
+        /// Left and Down go back, Right and Up go forward, as in ProcessCmdKey, which takes the
+        /// arrow keys earlier; other keys do nothing.
         /// </summary>
         private void MainForm1KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode < Keys.Left || e.KeyCode > Keys.Down)
+            if (e.KeyCode == Keys.Left || e.KeyCode == Keys.Down)
                 BeforPage(null, null);
-            if (e.KeyCode < Keys.Right || e.KeyCode > Keys.Up)
+            if (e.KeyCode == Keys.Right || e.KeyCode == Keys.Up)
                 NextPage(null, null);
         }
         private void MainForm1FormClosed(object sender, FormClosedEventArgs e)
@@ -84,8 +83,7 @@ namespace Landario.ir
 
         /// <summary>
         /// Removing a handler through a new delegate works because delegates compare equal by
-        /// target and method. txtMargin1's wheel handler is removed twice to match its two
-        /// subscriptions.
+        /// target and method.
         /// </summary>
         private void CliseEvent()
         {
@@ -156,7 +154,6 @@ namespace Landario.ir
             checkSize.MouseWheel -= new MouseEventHandler(PublicButtonsClass_MouseWheel);
             checkBoxRotateColumn.MouseWheel -= new MouseEventHandler(PublicButtonsClass_MouseWheel);
             checkBoxOnlyOnePage.MouseWheel -= new MouseEventHandler(PublicButtonsClass_MouseWheel);
-            txtMargin1.MouseWheel -= new MouseEventHandler(PublicButtonsClass_MouseWheel);
             txtMargin2.MouseWheel -= new MouseEventHandler(PublicButtonsClass_MouseWheel);
             txtMargin4.MouseWheel -= new MouseEventHandler(PublicButtonsClass_MouseWheel);
             txtMargin3.MouseWheel -= new MouseEventHandler(PublicButtonsClass_MouseWheel);
@@ -168,8 +165,8 @@ namespace Landario.ir
         /// </summary>
         private void pictureBoxControl_Click(object sender, EventArgs e)
         {
-            FrmMaximumPic frmMaximumPic = new FrmMaximumPic(currentPageIndex, cptPage, this);
-            frmMaximumPic.ShowDialog();
+            using (FrmMaximumPic frmMaximumPic = new FrmMaximumPic(currentPageIndex, cptPage, this))
+                frmMaximumPic.ShowDialog();
         }
     }
 }

@@ -399,6 +399,15 @@ namespace CuttingOptimizer {
         }
 
         public void Dispose() {
+            lock(this) {
+                if(this.connectionPoint != null) {
+                    foreach(OptimizerEventSink sink in this.sinks)
+                        this.connectionPoint.Unadvise(sink.ConnectionCookie);
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.connectionPoint);
+                    this.connectionPoint = null;
+                    this.sinks = null;
+                }
+            }
             global::System.GC.SuppressFinalize(this);
         }
     }
