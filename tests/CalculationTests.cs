@@ -66,7 +66,7 @@ namespace Landario.Tests
                 Assert.Equal("Average: 0.65", Text(main, "lblAverageUtilization"));
                 Assert.Equal("Sheet: 0.65", Text(main, "lblSheetUtilization"));
                 Assert.Equal(new System.Drawing.Size(2640, 1420), Ui.Find<PictureBox>(main, "pictureBox1").Image.Size);
-                var labels = Ui.Get<List<Landario.ir.c.m>>(main, "_allSomeArrayList").Select(l => { l.bt(out _, out _, out _, out string text); return text; }).ToList();
+                var labels = Ui.Get<List<Landario.ir.SheetLabel>>(main, "_labelsArrayList").Select(l => { l.Get(out _, out _, out _, out string text); return text; }).ToList();
                 Assert.Equal(4, labels.Count(t => t == "door: 400*600"));
                 Assert.Equal(2, labels.Count(t => t == "shelf: 500*1000"));
                 Assert.Contains(labels, t => t.StartsWith("Waste "));

@@ -114,17 +114,17 @@ namespace Landario.ir
                         }
                     }
 
-                    // Each margin box overwrites a static field on c.j only when it is not empty,
-                    // so an empty box keeps the value from an earlier run. All four fields are
-                    // passed to every SetRepositoryPiece call.
+                    // Each margin box overwrites a static field on SheetMargins only when it is not
+                    // empty, so an empty box keeps the value from an earlier run. All four fields
+                    // are passed to every SetRepositoryPiece call.
                     if (txtMargin2.Text.Length > 0)
-                        c.j.bc = Convert.ToInt32(txtMargin2.Text);
+                        SheetMargins.Margin2 = Convert.ToInt32(txtMargin2.Text);
                     if (txtMargin4.Text.Length > 0)
-                        c.j.az = Convert.ToInt32(txtMargin4.Text);
+                        SheetMargins.Margin4 = Convert.ToInt32(txtMargin4.Text);
                     if (txtMargin3.Text.Length > 0)
-                        c.j.ba = Convert.ToInt32(txtMargin3.Text);
+                        SheetMargins.Margin3 = Convert.ToInt32(txtMargin3.Text);
                     if (txtMargin1.Text.Length > 0)
-                        c.j.bb = Convert.ToInt32(txtMargin1.Text);
+                        SheetMargins.Margin1 = Convert.ToInt32(txtMargin1.Text);
                     if (txtBladeWidth.Text.Length > 0)
                         opt2dx.BladeWidth = Convert.ToInt32(txtBladeWidth.Text);
 
@@ -153,7 +153,7 @@ namespace Landario.ir
                                 length -= 2 * distance;
                                 width -= 2 * distance;
                             }
-                            opt2dx.SetRepositoryPiece(repositoryIndex, length, width, c.j.bb, c.j.az, c.j.bc, c.j.ba, rowIndex, 0, 0);
+                            opt2dx.SetRepositoryPiece(repositoryIndex, length, width, SheetMargins.Margin1, SheetMargins.Margin4, SheetMargins.Margin2, SheetMargins.Margin3, rowIndex, 0, 0);
                             hashRepositoryNameLengthWidth.Add(repositoryIndex,
                                 row[6]?.ToString() + a.ab.acc() + int.Parse(row[1].ToString()) + a.ab.acd() + int.Parse(row[2].ToString()));
                             repositoryIndex++;
@@ -196,11 +196,11 @@ namespace Landario.ir
                     opt2dx.FirstDirectionMultiStages = 1;
                     opt2dx.StartGuillotine();
                     // cptPage still holds the previous run's sheet count here, because only
-                    // ShowCalculationResult updates it. c.i.ay is kept at currentPageIndex + 1
-                    // throughout the form.
-                    c.i.ax = cptPage;
+                    // ShowCalculationResult updates it. PageState.CurrentPage is kept at
+                    // currentPageIndex + 1 throughout the form.
+                    PageState.PreviousSheetCount = cptPage;
                     currentPageIndex = 0;
-                    c.i.ay = currentPageIndex + 1;
+                    PageState.CurrentPage = currentPageIndex + 1;
                 }
             }
             catch (Exception)
@@ -211,8 +211,8 @@ namespace Landario.ir
         private void ClearDrawingLists()
         {
             _linesArrayList.Clear();
-            _allSomeArrayList.Clear();
-            _somethingArrayList.Clear();
+            _labelsArrayList.Clear();
+            _sheetsArrayList.Clear();
             _rectangleArrayList.Clear();
         }
 
@@ -247,9 +247,9 @@ namespace Landario.ir
                     length += distance * 2;
                     width += distance * 2;
                 }
-                var sheet = new c.n();
-                sheet.cg(sheetIndex, length, width, utilization, value3, value4, value5, value6, value7, value8, value9);
-                _somethingArrayList.Add(sheet);
+                var sheet = new UsedSheet();
+                sheet.Set(sheetIndex, length, width, utilization, value3, value4, value5, value6, value7, value8, value9);
+                _sheetsArrayList.Add(sheet);
                 FillSheetDrawing(sheetIndex);
                 GetSheetPieces(sheetIndex, ref opt2dx, out sheetPieces);
                 shetOutputPieceArray[sheetIndex] = sheetPieces;
@@ -324,8 +324,8 @@ namespace Landario.ir
 
         /// <summary>
         /// Builds two parallel DXF forms per sheet: text in content, saved when DxfAlgoritm is 0,
-        /// and a DxfMaker, saved when it is 1. Each form starts with dxfTextWriter.qg(), gets one
-        /// line per cut, optionally the sheet outline and a point, and ends with qh(). sheetIndex
+        /// and a DxfMaker, saved when it is 1. Each form starts with dxfTextWriter.Begin(), gets one
+        /// line per cut, optionally the sheet outline and a point, and ends with End(). sheetIndex
         /// always equals page.
         /// </summary>
         private void CreateDxfContent()
@@ -339,7 +339,7 @@ namespace Landario.ir
             DXF = new DxfMaker[pageCount];
             for (int page = 0; page < pageCount; page++)
             {
-                content[page] = dxfTextWriter.qg();
+                content[page] = dxfTextWriter.Begin();
                 DXF[page] = new DxfMaker();
                 int cutCount;
                 opt2dx.NumberOfCuttings(sheetIndex, out cutCount, out repositoryIndex, out unused);
@@ -367,7 +367,7 @@ namespace Landario.ir
                     // from (0,0) to (100,100) gives atan(1), which is 45 degrees.
                     double angle = deltaX == 0d ? Math.PI / 2 : Math.Atan(deltaY / deltaX);
                     double degrees = angle * 180d / Math.PI;
-                    content[page] += dxfTextWriter.qg(x1, y1, x2, y2, degrees);
+                    content[page] += dxfTextWriter.Line(x1, y1, x2, y2, degrees);
                     DXF[page].DXF_Line(x1, y1, x2, y2);
                 }
                 if (Properties.Settings.Default.CreateResponsrt)
@@ -376,14 +376,14 @@ namespace Landario.ir
                     // (0,width), (length,width), (length,0) and back to (0,0).
                     double[] outline = { 0d, 0d, 0d, width, length, width, length, 0d, 0d, 0d };
                     DXF[page].DXF_Polyline(outline);
-                    content[page] += dxfTextWriter.qh(outline);
+                    content[page] += dxfTextWriter.Polyline(outline);
                 }
                 if (Properties.Settings.Default.CreatePoint)
                 {
-                    content[page] += dxfTextWriter.qg(0, 0);
+                    content[page] += dxfTextWriter.Point(0, 0);
                     DXF[page].DXF_Point(0f, 0f, (float)length, (float)width);
                 }
-                content[page] += dxfTextWriter.qh();
+                content[page] += dxfTextWriter.End();
                 sheetIndex++;
             }
         }
@@ -400,8 +400,8 @@ namespace Landario.ir
             bool distanceEdge = settings.BoolDistanceEdge;
             int distance = settings.IntDistanceEdge;
             int x1, y1, x2, y2, unused;
-            c.m label;
-            c.k line;
+            SheetLabel label;
+            SheetLine line;
 
             int cutCount, repositoryIndex;
             opt2dx.NumberOfCuttings(sheetIndex, out cutCount, out repositoryIndex, out unused);
@@ -413,32 +413,32 @@ namespace Landario.ir
                 width += distance * 2;
             }
 
-            label = new c.m();
+            label = new SheetLabel();
             // length / 2 is integer division before the conversion, so a length of 1221 places the
             // label at 610.
-            label.bt(sheetIndex, 0f, Convert.ToSingle(length / 2), length.ToString());
-            _allSomeArrayList.Add(label);
-            label = new c.m();
-            label.bt(sheetIndex, Convert.ToSingle(width / 2), 0f, width.ToString());
-            _allSomeArrayList.Add(label);
-            label = new c.m();
-            label.bt(sheetIndex, Convert.ToSingle(width / 2) + settings.DistanceUp, Convert.ToSingle(length + 50) + settings.DistanceLeft,
+            label.Set(sheetIndex, 0f, Convert.ToSingle(length / 2), length.ToString());
+            _labelsArrayList.Add(label);
+            label = new SheetLabel();
+            label.Set(sheetIndex, Convert.ToSingle(width / 2), 0f, width.ToString());
+            _labelsArrayList.Add(label);
+            label = new SheetLabel();
+            label.Set(sheetIndex, Convert.ToSingle(width / 2) + settings.DistanceUp, Convert.ToSingle(length + 50) + settings.DistanceLeft,
                 a.ab.ack() + width + a.ab.acl() + length + a.ab.acm());
-            _allSomeArrayList.Add(label);
+            _labelsArrayList.Add(label);
 
-            line = new c.k();
+            line = new SheetLine();
             // The four border lines trace, in order, the left, top, right and bottom edges of the
             // sheet.
-            line.bi(sheetIndex, settings.DistanceUp, Convert.ToInt32(length) + settings.DistanceLeft, settings.DistanceUp, settings.DistanceLeft);
+            line.Set(sheetIndex, settings.DistanceUp, Convert.ToInt32(length) + settings.DistanceLeft, settings.DistanceUp, settings.DistanceLeft);
             _linesArrayList.Add(line);
-            line = new c.k();
-            line.bi(sheetIndex, Convert.ToInt32(width) + settings.DistanceUp, settings.DistanceLeft, settings.DistanceUp, settings.DistanceLeft);
+            line = new SheetLine();
+            line.Set(sheetIndex, Convert.ToInt32(width) + settings.DistanceUp, settings.DistanceLeft, settings.DistanceUp, settings.DistanceLeft);
             _linesArrayList.Add(line);
-            line = new c.k();
-            line.bi(sheetIndex, Convert.ToInt32(width) + settings.DistanceUp, Convert.ToInt32(length) + settings.DistanceLeft, Convert.ToInt32(width + settings.DistanceUp), settings.DistanceLeft);
+            line = new SheetLine();
+            line.Set(sheetIndex, Convert.ToInt32(width) + settings.DistanceUp, Convert.ToInt32(length) + settings.DistanceLeft, Convert.ToInt32(width + settings.DistanceUp), settings.DistanceLeft);
             _linesArrayList.Add(line);
-            line = new c.k();
-            line.bi(sheetIndex, Convert.ToInt32(width) + settings.DistanceUp, Convert.ToInt32(length) + settings.DistanceLeft, settings.DistanceUp, Convert.ToInt32(length) + settings.DistanceLeft);
+            line = new SheetLine();
+            line.Set(sheetIndex, Convert.ToInt32(width) + settings.DistanceUp, Convert.ToInt32(length) + settings.DistanceLeft, settings.DistanceUp, Convert.ToInt32(length) + settings.DistanceLeft);
             _linesArrayList.Add(line);
 
             opt2dx.NumberOfCuttings(sheetIndex, out cutCount, out repositoryIndex, out unused);
@@ -453,8 +453,8 @@ namespace Landario.ir
                     x2 += distance;
                     y2 += distance;
                 }
-                line = new c.k();
-                line.bi(sheetIndex, Convert.ToInt32(y1) + settings.DistanceUp, Convert.ToInt32(x1) + settings.DistanceLeft, Convert.ToInt32(y2) + settings.DistanceUp, Convert.ToInt32(x2) + settings.DistanceLeft);
+                line = new SheetLine();
+                line.Set(sheetIndex, Convert.ToInt32(y1) + settings.DistanceUp, Convert.ToInt32(x1) + settings.DistanceLeft, Convert.ToInt32(y2) + settings.DistanceUp, Convert.ToInt32(x2) + settings.DistanceLeft);
                 _linesArrayList.Add(line);
             }
 
@@ -473,10 +473,10 @@ namespace Landario.ir
                     x2 += distance;
                     y2 += distance;
                 }
-                label = new c.m();
-                label.bt(sheetIndex, Convert.ToSingle((y2 + y1) / 2) - 50f + settings.DistanceUp, Convert.ToSingle((x2 + x1) / 2) - 50f + settings.DistanceLeft,
+                label = new SheetLabel();
+                label.Set(sheetIndex, Convert.ToSingle((y2 + y1) / 2) - 50f + settings.DistanceUp, Convert.ToSingle((x2 + x1) / 2) - 50f + settings.DistanceLeft,
                     hashDemandNameCountLengthWidth[demandId].ToString());
-                _allSomeArrayList.Add(label);
+                _labelsArrayList.Add(label);
             }
 
             int wasteCount, wasteValue2;
@@ -492,18 +492,18 @@ namespace Landario.ir
                     x2 += distance;
                     y2 += distance;
                 }
-                var rectangle = new c.l();
+                var rectangle = new WasteRectangle();
                 // The arguments go in the order that DrawSheet reads back as top, bottom, left and
                 // right. The x values become top and bottom and the y values left and right,
                 // keeping the same axis swap as the lines.
-                rectangle.bo(sheetIndex, Convert.ToInt32(x1 + settings.DistanceLeft), Convert.ToInt32(x2 + settings.DistanceLeft), Convert.ToInt32(y1 + settings.DistanceUp), Convert.ToInt32(y2 + settings.DistanceUp));
+                rectangle.Set(sheetIndex, Convert.ToInt32(x1 + settings.DistanceLeft), Convert.ToInt32(x2 + settings.DistanceLeft), Convert.ToInt32(y1 + settings.DistanceUp), Convert.ToInt32(y2 + settings.DistanceUp));
                 _rectangleArrayList.Add(rectangle);
-                label = new c.m();
+                label = new SheetLabel();
                 // The waste label shows its screen width (y2 - y1) before its screen height (x2 -
                 // x1).
-                label.bt(sheetIndex, Convert.ToSingle((y2 + y1) / 2) - 50f + settings.DistanceUp, Convert.ToSingle((x2 + x1) / 2) - 50f + settings.DistanceLeft,
+                label.Set(sheetIndex, Convert.ToSingle((y2 + y1) / 2) - 50f + settings.DistanceUp, Convert.ToSingle((x2 + x1) / 2) - 50f + settings.DistanceLeft,
                     a.ab.acn() + (y2 - y1) + a.ab.acd() + (x2 - x1));
-                _allSomeArrayList.Add(label);
+                _labelsArrayList.Add(label);
             }
         }
 

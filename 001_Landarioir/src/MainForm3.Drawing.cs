@@ -19,11 +19,11 @@ namespace Landario.ir
         public void SetPic(int sheetIndex, out Bitmap bmp)
         {
             bmp = new Bitmap(10, 10);
-            foreach (c.n sheet in _somethingArrayList)
+            foreach (UsedSheet sheet in _sheetsArrayList)
             {
                 int index, length, width, value5, value6, value7, value8, value9, value10, value11;
                 double utilization;
-                sheet.cg(out index, out length, out width, out utilization, out value5, out value6, out value7, out value8, out value9, out value10, out value11);
+                sheet.Get(out index, out length, out width, out utilization, out value5, out value6, out value7, out value8, out value9, out value10, out value11);
                 if (index != sheetIndex)
                     continue;
                 lblSheetUtilization.Text = a.ab.aco() + FormatUtilization(utilization.ToString()) + a.ab.yg();
@@ -58,11 +58,11 @@ namespace Landario.ir
             for (int i = 0; i < multi; i++)
             {
                 sheetBitmaps[i] = new Bitmap(10, 10);
-                foreach (c.n sheet in _somethingArrayList)
+                foreach (UsedSheet sheet in _sheetsArrayList)
                 {
                     int index, length, width, value5, value6, value7, value8, value9, value10, value11;
                     double utilization;
-                    sheet.cg(out index, out length, out width, out utilization, out value5, out value6, out value7, out value8, out value9, out value10, out value11);
+                    sheet.Get(out index, out length, out width, out utilization, out value5, out value6, out value7, out value8, out value9, out value10, out value11);
                     if (index != sheetIndex + i)
                         continue;
                     lblSheetUtilization.Text = a.ab.aco() + FormatUtilization(utilization.ToString()) + a.ab.yg();
@@ -129,10 +129,10 @@ namespace Landario.ir
             }
             using var font = new Font(Properties.Settings.Default.FontName, Properties.Settings.Default.FontSize, fontStyle);
 
-            foreach (c.k line in _linesArrayList)
+            foreach (SheetLine line in _linesArrayList)
             {
                 int index, x1, y1, x2, y2;
-                line.bi(out index, out x1, out y1, out x2, out y2);
+                line.Get(out index, out x1, out y1, out x2, out y2);
                 if (index == sheetIndex)
                 {
                     graphics.DrawLine(pen, x1, y1, x2, y2);
@@ -141,22 +141,22 @@ namespace Landario.ir
 
             // Alpha 100 keeps the cut lines visible through the waste fill drawn over them.
             using Brush wasteBrush = new SolidBrush(Color.FromArgb(100, Color.Thistle));
-            foreach (c.l rectangle in _rectangleArrayList)
+            foreach (WasteRectangle rectangle in _rectangleArrayList)
             {
                 int index, top, bottom, left, right;
-                rectangle.bo(out index, out top, out bottom, out left, out right);
+                rectangle.Get(out index, out top, out bottom, out left, out right);
                 if (index == sheetIndex)
                 {
                     graphics.FillRectangle(wasteBrush, left, top, right - left, bottom - top);
                 }
             }
 
-            foreach (c.m label in _allSomeArrayList)
+            foreach (SheetLabel label in _labelsArrayList)
             {
                 int index;
                 float x, y;
                 string text;
-                label.bt(out index, out x, out y, out text);
+                label.Get(out index, out x, out y, out text);
                 if (index != sheetIndex)
                     continue;
                 if (text.Contains(a.ab.acp()))

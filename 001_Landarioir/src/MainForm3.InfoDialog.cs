@@ -1,5 +1,5 @@
 /*
- * Shows c.f as a modal dialog; nothing is read back afterwards.
+ * Shows FrmInfo as a modal dialog; nothing is read back afterwards.
  */
 using System.Windows.Forms;
 
@@ -9,7 +9,7 @@ namespace Landario.ir
     {
         private void DisplayRelatedMethod8()
         {
-            using (c.f frmInfo = new c.f())
+            using (FrmInfo frmInfo = new FrmInfo())
                 frmInfo.ShowDialog();
         }
     }

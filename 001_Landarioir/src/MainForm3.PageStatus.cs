@@ -1,6 +1,6 @@
 /*
  * Keeps the page labels and the picture in step with currentPageIndex, which is zero-based while
- * c.i.ay and the label are one-based.
+ * PageState.CurrentPage and the label are one-based.
  */
 using System.Windows.Forms;
 using System.Drawing;
@@ -14,7 +14,7 @@ namespace Landario.ir
     {
         private void ClearStatusParameters()
         {
-            lblCurrentPage.Text = c.i.ay.ToString();
+            lblCurrentPage.Text = PageState.CurrentPage.ToString();
             lblPageCount.Text = cptPage.ToString();
             lblPageSeparator.Text = a.ab.adk();
         }
@@ -39,7 +39,7 @@ namespace Landario.ir
                 SetPic(currentPageIndex, out bmp);
                 pictureBox1.Image?.Dispose();
                 pictureBox1.Image = bmp;
-                c.i.ay = currentPageIndex + 1;
+                PageState.CurrentPage = currentPageIndex + 1;
                 ClearStatusParameters();
             }
         }

@@ -1,7 +1,7 @@
 /*
  * Paging, input-filtering and cleanup handlers. Paging keeps currentPageIndex zero-based and
- * compares c.i.ay, which holds the shown one-based page, against cptPage. CliseEvent detaches
- * every handler that the designer and AttachMouseWheelEvents attached.
+ * compares PageState.CurrentPage, which holds the shown one-based page, against cptPage.
+ * CliseEvent detaches every handler that the designer and AttachMouseWheelEvents attached.
  */
 using System;
 using System.Windows.Forms;
@@ -32,7 +32,7 @@ namespace Landario.ir
         private void NextPage(object sender, EventArgs e)
         {
             if (cptPage > 0)
-                if (c.i.ay < cptPage)
+                if (PageState.CurrentPage < cptPage)
                     DispalyBefor(this.currentPageIndex += 1);
         }
         /// <summary>
@@ -41,7 +41,7 @@ namespace Landario.ir
         private void BeforPage(object sender, EventArgs e)
         {
             if (cptPage > 0)
-                if (c.i.ay > 1)
+                if (PageState.CurrentPage > 1)
                     DispalyBefor(this.currentPageIndex -= 1);
         }
         /// <summary>

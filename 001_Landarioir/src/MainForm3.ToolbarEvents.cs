@@ -220,7 +220,7 @@ namespace Landario.ir
                 SetPic(currentPageIndex, out bmp, 8);
                 pictureBox1.Image?.Dispose();
                 pictureBox1.Image = bmp;
-                c.i.ay = currentPageIndex + 1;
+                PageState.CurrentPage = currentPageIndex + 1;
                 ClearStatusParameters();
             }
         }

@@ -46,10 +46,10 @@ namespace Landario.ir
         /// Drawing primitives for all sheets at once. Every entry carries its sheet index, and
         /// SetPic and DrawSheet pick out one sheet by filtering on it.
         /// </summary>
-        private readonly List<c.n> _somethingArrayList = new List<c.n>();
-        private readonly List<c.k> _linesArrayList = new List<c.k>();
-        private readonly List<c.l> _rectangleArrayList = new List<c.l>();
-        private readonly List<c.m> _allSomeArrayList = new List<c.m>();
+        private readonly List<UsedSheet> _sheetsArrayList = new List<UsedSheet>();
+        private readonly List<SheetLine> _linesArrayList = new List<SheetLine>();
+        private readonly List<WasteRectangle> _rectangleArrayList = new List<WasteRectangle>();
+        private readonly List<SheetLabel> _labelsArrayList = new List<SheetLabel>();
         private string regPortSizeSubKey = a.ab.rn();
         /// <summary>
         /// Keyed by the expanded piece index. Hashtable.Add throws on a repeated key, so ClearData
@@ -57,7 +57,7 @@ namespace Landario.ir
         /// </summary>
         private readonly Hashtable hashRepositoryNameLengthWidth = new Hashtable();
         private readonly Hashtable hashDemandNameCountLengthWidth = new Hashtable();
-        private readonly c.w dxfTextWriter = new c.w();
+        private readonly DxfTextWriter dxfTextWriter = new DxfTextWriter();
         /// <summary>
         /// Static, so every form of this type shares one optimizer instance. FermiCalculation fills
         /// its inputs, and all display methods read the results back from it.

@@ -1,22 +1,23 @@
 /*
- * Writes a sheet's cuts as ASCII DXF text, one piece at a time: qg() starts the file and opens the
- * ENTITIES section, qg(x1, y1, x2, y2, degrees) gives one LINE, qh(points) one POLYLINE with its
- * VERTEX entities and SEQEND, qg(x, y) one POINT, and qh() closes the section and the file. Every
- * piece is group code / value lines ending in CR LF, numbers in invariant culture, layer 0.
+ * Writes a sheet's cuts as ASCII DXF text, one piece at a time: Begin() starts the file and opens
+ * the ENTITIES section, Line(x1, y1, x2, y2, degrees) gives one LINE, Polyline(points) one POLYLINE
+ * with its VERTEX entities and SEQEND, Point(x, y) one POINT, and End() closes the section and the
+ * file. Every piece is group code / value lines ending in CR LF, numbers in invariant culture,
+ * layer 0.
  */
 using System.Globalization;
 using System.Text;
 
-namespace Landario.ir.c
+namespace Landario.ir
 {
-    public class w
+    public class DxfTextWriter
     {
         private const string NewLine = "\r\n";
 
         /// <summary>
         /// The start of a DXF file: an ENTITIES section is opened.
         /// </summary>
-        public string qg()
+        public string Begin()
         {
             return Pair(0, "SECTION") + Pair(2, "ENTITIES");
         }
@@ -24,7 +25,7 @@ namespace Landario.ir.c
         /// <summary>
         /// One LINE from (x1,y1) to (x2,y2). A LINE has no angle group, so degrees is not written.
         /// </summary>
-        public string qg(int x1, int y1, int x2, int y2, double degrees)
+        public string Line(int x1, int y1, int x2, int y2, double degrees)
         {
             return Pair(0, "LINE") + Pair(8, "0") +
                    Pair(10, x1) + Pair(20, y1) + Pair(30, 0) +
@@ -35,7 +36,7 @@ namespace Landario.ir.c
         /// One POLYLINE through the x,y pairs of points, e.g. { 0, 0, 0, 1220, 2440, 1220 } gives
         /// three vertices. Group 66 says vertices follow; SEQEND ends them.
         /// </summary>
-        public string qh(double[] points)
+        public string Polyline(double[] points)
         {
             var sb = new StringBuilder();
             sb.Append(Pair(0, "POLYLINE")).Append(Pair(8, "0")).Append(Pair(66, 1));
@@ -52,7 +53,7 @@ namespace Landario.ir.c
         /// <summary>
         /// One POINT at (x,y).
         /// </summary>
-        public string qg(int x, int y)
+        public string Point(int x, int y)
         {
             return Pair(0, "POINT") + Pair(8, "0") + Pair(10, x) + Pair(20, y) + Pair(30, 0);
         }
@@ -60,7 +61,7 @@ namespace Landario.ir.c
         /// <summary>
         /// The end of a DXF file: the ENTITIES section is closed and EOF follows.
         /// </summary>
-        public string qh()
+        public string End()
         {
             return Pair(0, "ENDSEC") + Pair(0, "EOF");
         }

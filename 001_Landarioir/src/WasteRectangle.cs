@@ -2,9 +2,9 @@
  * One waste rectangle of a sheet's drawing: the sheet index and its top, bottom, left and right
  * edges in bitmap coordinates.
  */
-namespace Landario.ir.c
+namespace Landario.ir
 {
-    public class l
+    public class WasteRectangle
     {
         private int index;
         private int top;
@@ -12,7 +12,7 @@ namespace Landario.ir.c
         private int left;
         private int right;
 
-        public void bo(int index, int top, int bottom, int left, int right)
+        public void Set(int index, int top, int bottom, int left, int right)
         {
             this.index = index;
             this.top = top;
@@ -21,7 +21,7 @@ namespace Landario.ir.c
             this.right = right;
         }
 
-        public void bo(out int index, out int top, out int bottom, out int left, out int right)
+        public void Get(out int index, out int top, out int bottom, out int left, out int right)
         {
             index = this.index;
             top = this.top;

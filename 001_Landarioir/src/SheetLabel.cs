@@ -1,16 +1,16 @@
 /*
  * One text label of a sheet's drawing: the sheet index, its position and its text.
  */
-namespace Landario.ir.c
+namespace Landario.ir
 {
-    public class m
+    public class SheetLabel
     {
         private int index;
         private float x;
         private float y;
         private string text;
 
-        public void bt(int index, float x, float y, string text)
+        public void Set(int index, float x, float y, string text)
         {
             this.index = index;
             this.x = x;
@@ -18,7 +18,7 @@ namespace Landario.ir.c
             this.text = text;
         }
 
-        public void bt(out int index, out float x, out float y, out string text)
+        public void Get(out int index, out float x, out float y, out string text)
         {
             index = this.index;
             x = this.x;

@@ -2,9 +2,9 @@
  * One used sheet of a result: its index, its size, its utilization and the seven further values
  * that GetRepositoryPiece gave for it (the four trims, the external id and two more).
  */
-namespace Landario.ir.c
+namespace Landario.ir
 {
-    public class n
+    public class UsedSheet
     {
         private int index;
         private int length;
@@ -12,7 +12,7 @@ namespace Landario.ir.c
         private double utilization;
         private readonly int[] values = new int[7];
 
-        public void cg(int index, int length, int width, double utilization, int value3, int value4, int value5, int value6, int value7, int value8, int value9)
+        public void Set(int index, int length, int width, double utilization, int value3, int value4, int value5, int value6, int value7, int value8, int value9)
         {
             this.index = index;
             this.length = length;
@@ -27,7 +27,7 @@ namespace Landario.ir.c
             values[6] = value9;
         }
 
-        public void cg(out int index, out int length, out int width, out double utilization, out int value5, out int value6, out int value7, out int value8, out int value9, out int value10, out int value11)
+        public void Get(out int index, out int length, out int width, out double utilization, out int value5, out int value6, out int value7, out int value8, out int value9, out int value10, out int value11)
         {
             index = this.index;
             length = this.length;

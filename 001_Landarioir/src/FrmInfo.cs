@@ -7,15 +7,15 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace Landario.ir.c
+namespace Landario.ir
 {
-    public class f : Form
+    public class FrmInfo : Form
     {
         private IContainer components;
         private Label lblInfo;
         private Button btnOk;
 
-        public f()
+        public FrmInfo()
         {
             InitializeComponent();
             lblInfo.Text = Application.ProductName + " " + Application.ProductVersion + Environment.NewLine +
