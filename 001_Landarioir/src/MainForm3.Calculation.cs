@@ -65,13 +65,13 @@ namespace Landario.ir
                 ClearData();
                 // Returns null after showing a message when a grid value fails to convert, and the
                 // run stops here.
-                dtRepositorys = NewMethod();
+                dtRepositorys = ReadPiecesGrid();
                 if (dtRepositorys == null)
                 {
                     return;
                 }
                 _piecesRepositoryArrayList = CreatePieceListFromRepositoryDataTable();
-                dtSizes = NewMethodRequests();
+                dtSizes = ReadSheetsGrid();
                 ReadRegistryBinary();
                 // Everything below depends on this result: when it is zero or less, no optimizer
                 // input is set and the run ends.
@@ -131,7 +131,7 @@ namespace Landario.ir
                     int repositoryIndex = 0;
                     bool distanceEdge = Properties.Settings.Default.BoolDistanceEdge;
                     int distance = Properties.Settings.Default.IntDistanceEdge;
-                    // Column positions come from CreatDemandTable: row[1] holds grid cell 1,
+                    // Column positions come from CreateSheetsTable: row[1] holds grid cell 1,
                     // row[2] grid cell 0, row[3] the count, row[5] the active flag and row[6] the
                     // name.
                     for (int rowIndex = 0; rowIndex < dtSizes.Rows.Count; rowIndex++)
@@ -167,7 +167,7 @@ namespace Landario.ir
                     opt2dx.NumberOfDemandPieces = demandCount;
 
                     int demandIndex = 0;
-                    // Demand rows use the same positions, from CreatRepocyTable, with row[4] as
+                    // Demand rows use the same positions, from CreatePiecesTable, with row[4] as
                     // the rotate flag.
                     for (int rowIndex = 0; rowIndex < dtRepositorys.Rows.Count; rowIndex++)
                     {
@@ -233,7 +233,7 @@ namespace Landario.ir
             // Writes the octal copy of the current count, which UpdateRemainingCount has already
             // reduced.
             WriteRegistryBaseConstantSheet(repositoryNumberBeforeCut);
-            shetOutputPieceArray = new List<Piece>[cptPage];
+            sheetOutputPieceArray = new List<Piece>[cptPage];
             Bitmap bmp;
             for (int sheetIndex = 0; sheetIndex < cptPage; sheetIndex++)
             {
@@ -252,7 +252,7 @@ namespace Landario.ir
                 _sheetsArrayList.Add(sheet);
                 FillSheetDrawing(sheetIndex);
                 GetSheetPieces(sheetIndex, ref opt2dx, out sheetPieces);
-                shetOutputPieceArray[sheetIndex] = sheetPieces;
+                sheetOutputPieceArray[sheetIndex] = sheetPieces;
             }
             // After the loop, sheetPieces holds only the last sheet's pieces; in the one-page mode
             // that DecreaseDemandCounts requires, that is the single sheet. It is null when no
@@ -529,7 +529,7 @@ namespace Landario.ir
                 {
                     Id = i,
                     Active = true,
-                    Cunt = 1,
+                    Count = 1,
                     IdExternal = demandRow,
                     Length = x2 - x1,
                     Width = y2 - y1,

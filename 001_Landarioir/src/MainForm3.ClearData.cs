@@ -1,7 +1,7 @@
 /*
  * Copies the grids into typed data tables and piece lists for the optimizer, and clears per-run
- * state. Other methods read the table columns by position, so the column order in CreatRepocyTable
- * and CreatDemandTable is part of the contract with FermiCalculation.
+ * state. Other methods read the table columns by position, so the column order in CreatePiecesTable
+ * and CreateSheetsTable is part of the contract with FermiCalculation.
  */
 using System;
 using System.Windows.Forms;
@@ -26,15 +26,15 @@ namespace Landario.ir
             ArNumberOfTedad.Clear();
             hashDemandNameCountLengthWidth.Clear();
             hashRepositoryNameLengthWidth.Clear();
-            ClearRepositoryUseBefor();
-            ClearStatusParametersEmpty();
+            ClearPreviousResult();
+            ClearPageStatus();
         }
 
         /// <summary>
         /// Clears what an earlier calculation left on screen: the sheet picture and the two
         /// utilization labels.
         /// </summary>
-        private void ClearRepositoryUseBefor()
+        private void ClearPreviousResult()
         {
             pictureBox1.Image?.Dispose();
             pictureBox1.Image = null;
@@ -48,9 +48,9 @@ namespace Landario.ir
         /// new row, so position 0 holds the grid row. Any conversion or null failure shows a
         /// message and returns null, which stops FermiCalculation.
         /// </summary>
-        private DataTable NewMethod()
+        private DataTable ReadPiecesGrid()
         {
-            var repocyTable = CreatRepocyTable();
+            var repocyTable = CreatePiecesTable();
             for (var i = 0; i < myDataGridView1.Rows.Count; i++)
             {
                 var repocyTableRow = repocyTable.NewRow();
@@ -82,8 +82,8 @@ namespace Landario.ir
 
         /// <summary>
         /// Expands every grid row into one Piece per unit: a row with count 3 gives three equal
-        /// pieces, each with Cunt 3. Unlike NewMethod, no rows are skipped by content; empty rows
-        /// convert to count 0 and add nothing.
+        /// pieces, each with Count 3. Unlike ReadPiecesGrid, no rows are skipped by content; empty
+        /// rows convert to count 0 and add nothing.
         /// </summary>
         private List<Piece> CreatePieceListFromRepositoryDataTable()
         {
@@ -98,7 +98,7 @@ namespace Landario.ir
                     {
                         Length = Convert.ToInt32(myDataGridView1.Rows[i].Cells[0].Value),
                         Width = Convert.ToInt32(myDataGridView1.Rows[i].Cells[1].Value),
-                        Cunt = Convert.ToInt32(myDataGridView1.Rows[i].Cells[2].Value),
+                        Count = Convert.ToInt32(myDataGridView1.Rows[i].Cells[2].Value),
                         Name = myDataGridView1.Rows[i].Cells[3].Value.ToString(),
                         CanRotate = Convert.ToBoolean(myDataGridView1.Rows[i].Cells[4].Value),
                         Active = Convert.ToBoolean(myDataGridView1.Rows[i].Cells[5].Value)
@@ -111,13 +111,13 @@ namespace Landario.ir
         }
 
         /// <summary>
-        /// Same as NewMethod for myDataGridView2, but without a try block, so a conversion failure
-        /// propagates to FermiCalculation's catch.
+        /// Same as ReadPiecesGrid for myDataGridView2, but without a try block, so a conversion
+        /// failure propagates to FermiCalculation's catch.
         /// </summary>
-        private DataTable NewMethodRequests()
+        private DataTable ReadSheetsGrid()
         {
             var partDataTable = new DataTable();
-            partDataTable = CreatDemandTable();
+            partDataTable = CreateSheetsTable();
 
             for (var j = 0; j < myDataGridView2.Rows.Count; j++)
             {
@@ -147,7 +147,7 @@ namespace Landario.ir
         /// are numbered 0, 1, 2 as NewRow creates them, so a row that is never added keeps its
         /// number from the rows after it.
         /// </summary>
-        private DataTable CreatRepocyTable()
+        private DataTable CreatePiecesTable()
         {
             // Creat Part Table
             var repocyTable = new DataTable(a.ab.adc());
@@ -211,10 +211,10 @@ namespace Landario.ir
         }
 
         /// <summary>
-        /// Same layout as CreatRepocyTable: index, cell 1, cell 0, count, rotate, active, name.
+        /// Same layout as CreatePiecesTable: index, cell 1, cell 0, count, rotate, active, name.
         /// FermiCalculation reads sheets from it by those positions.
         /// </summary>
-        private DataTable CreatDemandTable()
+        private DataTable CreateSheetsTable()
         {
             var demandTable = new DataTable(a.ab.adj());
 

@@ -15,7 +15,7 @@ namespace Landario.ir
         /// Shared by both option checkboxes; only checkBoxOnlyOnePage decides the value that
         /// FermiCalculation reads.
         /// </summary>
-        private void CheckAllDemandEvent(object sender, EventArgs e)
+        private void OnePageOption_CheckStateChanged(object sender, EventArgs e)
         {
             if (checkBoxOnlyOnePage.Checked)
             {
@@ -26,11 +26,11 @@ namespace Landario.ir
                 OnlyOnePage = false;
             }
         }
-        private void LabelCheckChanged(object sender, EventArgs e)
+        private void CheckSize_CheckStateChanged(object sender, EventArgs e)
         {
-            Label1Set();
+            SetNameColumnVisibility();
         }
-        private void Label1Set()
+        private void SetNameColumnVisibility()
         {
             if (checkSize.Checked)
             {
@@ -41,11 +41,11 @@ namespace Landario.ir
                 myDataGridView1.Columns[a.ab.aen()].Visible = false;
             }
         }
-        private void Label2Change(object sender, EventArgs e)
+        private void CheckBoxRotateColumn_CheckStateChanged(object sender, EventArgs e)
         {
-            Label2Set();
+            SetRotateColumnVisibility();
         }
-        private void Label2Set()
+        private void SetRotateColumnVisibility()
         {
             if (checkBoxRotateColumn.Checked)
             {
@@ -60,7 +60,7 @@ namespace Landario.ir
         /// <summary>
         /// Saves the rotate-column choice, which LoadSettings restores at start-up.
         /// </summary>
-        private void LabelRotateCheckChanged(object sender, EventArgs e)
+        private void CheckBoxRotateColumn_CheckedChanged(object sender, EventArgs e)
         {
             if (checkBoxRotateColumn.Checked)
             {

@@ -8,14 +8,14 @@ namespace Landario.ir
 {
     public partial class MainForm3 : Form
     {
-        private void DisplayRelatedMethod6()
+        private void ShowAddingJam()
         {
             using (FrmAddingJam frmAddingJam = new FrmAddingJam())
                 frmAddingJam.ShowDialog();
             ReadPoint(Application.StartupPath);
         }
 
-        private void DisplayRelatedMethod7()
+        private void ShowSettings()
         {
             using (FrmSetting frmSetting = new FrmSetting())
                 frmSetting.ShowDialog();

@@ -12,7 +12,7 @@ namespace Landario.ir
 {
     public partial class MainForm3
     {
-        private void DisplayRelatedMethod5()
+        private void GoToPage()
         {
             var x = Left + Width / 2 - 200;
             var y = Top + Height / 2 - 100;
@@ -31,7 +31,7 @@ namespace Landario.ir
             if (cptPage > 0 && (sheetIndexInt > 0 && sheetIndexInt < (cptPage + 1)))
             {
                 // ReSharper disable once ArgumentsStyleOther
-                DispalyBefor(sheetIndexInt - 1);
+                DisplayPage(sheetIndexInt - 1);
             }
         }
 
@@ -41,7 +41,7 @@ namespace Landario.ir
         /// and any other value writes nothing. An exception ends the loop and is shown in a
         /// message, and the later sheets are not written.
         /// </summary>
-        private void DxfPicSave()
+        private void SaveDxf()
         {
             if (DXF != null)
             {

@@ -10,15 +10,15 @@ namespace Landario.ir
 {
     public partial class MainForm3
     {
-        private void BtnSave_Click(object sender, EventArgs e)
+        private void BtnSaveDxf_Click(object sender, EventArgs e)
         {
-            DxfPicSave();
+            SaveDxf();
         }
         /// <summary>
         /// Shared by both grids. A click in any button column removes the row. The uncommitted new
         /// row keeps a null cell 5, so the check keeps RemoveAt from being called on it.
         /// </summary>
-        private void CellClickHandelerGridView(object sender, DataGridViewCellEventArgs e)
+        private void Grid_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             var dataGridView = (DataGridView)sender;
             if (e.ColumnIndex != -1)
@@ -33,14 +33,14 @@ namespace Landario.ir
                 }
             }
         }
-        private void Lable1Lable_Click(object sender, EventArgs e)
+        private void BtnGoToPage_Click(object sender, EventArgs e)
         {
-            DisplayRelatedMethod5();
+            GoToPage();
         }
         /// <summary>
         /// Saves the choice at once; LoadSettings reads it back at start-up.
         /// </summary>
-        private void ConsLableCheckChanged(object sender, EventArgs e)
+        private void CheckSize_CheckedChanged(object sender, EventArgs e)
         {
             if (checkSize.Checked)
             {
@@ -57,7 +57,7 @@ namespace Landario.ir
         /// be ticked only in one-page mode, which is also the only mode in which
         /// DecreaseDemandCounts acts.
         /// </summary>
-        private void OneCheckBoxChekedEvent(object sender, EventArgs e)
+        private void OnePageOption_CheckedChanged(object sender, EventArgs e)
         {
             if (checkBoxOnlyOnePage.Checked)
             {
@@ -86,12 +86,12 @@ namespace Landario.ir
 
             if (keyData == Keys.Down)
             {
-                BeforPage(null, null);
+                PreviousPage(null, null);
                 return true;
             }
             if (keyData == Keys.Left)
             {
-                BeforPage(null, null);
+                PreviousPage(null, null);
                 return true;
             }
 
@@ -103,61 +103,61 @@ namespace Landario.ir
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
-        private void ConsFrontLable_Click(object sender, EventArgs e)
+        private void BtnInfo_Click(object sender, EventArgs e)
         {
-            DisplayRelatedMethod8();
+            ShowInfo();
         }
-        private void OneLable_Click(object sender, EventArgs e)
+        private void BtnAddingJam_Click(object sender, EventArgs e)
         {
-            DisplayRelatedMethod6();
+            ShowAddingJam();
         }
 
         private void BtnLoadSize_Click(object sender, EventArgs e)
         {
-            ReadExcelSize();
+            LoadSheetsFile();
         }
 
         private void btnLoadItem_Click(object sender, EventArgs e)
         {
-            ReadExcelItems();
+            LoadPiecesFile();
         }
 
         private void btnSaveItems_Click(object sender, EventArgs e)
         {
-            SaveExcelItems();
+            SavePiecesFile();
         }
 
         private void btnSaveSize_Click(object sender, EventArgs e)
         {
-            SaveExcelSizes();
+            SaveSheetsFile();
         }
 
         private void PictureBoxSaveItems_Click(object sender, EventArgs e)
         {
-            SaveExcelItems();
+            SavePiecesFile();
         }
 
         private void PictureBoxLoadItems_Click(object sender, EventArgs e)
         {
-            ReadExcelItems();
+            LoadPiecesFile();
         }
 
         private void PictureBoxSaveSizes_Click(object sender, EventArgs e)
         {
-            SaveExcelSizes();
+            SaveSheetsFile();
         }
 
         private void PictureBoxLoadSizes_Click(object sender, EventArgs e)
         {
-            ReadExcelSize();
+            LoadSheetsFile();
         }
 
-        private void BtnSave_Click1(object sender, EventArgs e)
+        private void BtnSaveImage_Click(object sender, EventArgs e)
         {
             SaveImage();
         }
 
-        private void PictureBox2_Click(object sender, EventArgs e)
+        private void PictureBoxMaximizeSizes_Click(object sender, EventArgs e)
         {
             GridDataMaximize(myDataGridView2, this.panelSizes);
         }
@@ -168,26 +168,26 @@ namespace Landario.ir
         /// </summary>
         private void myDataGridView2_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            e.Control.KeyPress -= new KeyPressEventHandler(tbb_KeyPress);
+            e.Control.KeyPress -= new KeyPressEventHandler(NumberCell_KeyPress);
             if (myDataGridView2.CurrentCell.ColumnIndex == 0 || myDataGridView2.CurrentCell.ColumnIndex == 1 || myDataGridView2.CurrentCell.ColumnIndex == 2)
             {
                 var tb = e.Control as TextBox;
                 if (tb != null)
                 {
-                    tb.KeyPress += tbb_KeyPress;
+                    tb.KeyPress += NumberCell_KeyPress;
                     tb.MaxLength = ((DataGridViewTextBoxColumn)myDataGridView2.CurrentCell.OwningColumn).MaxInputLength;
                 }
             }
         }
         private void myDataGridView1_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            e.Control.KeyPress -= new KeyPressEventHandler(tbb_KeyPress);
+            e.Control.KeyPress -= new KeyPressEventHandler(NumberCell_KeyPress);
             if (myDataGridView1.CurrentCell.ColumnIndex == 0 || myDataGridView1.CurrentCell.ColumnIndex == 1 || myDataGridView1.CurrentCell.ColumnIndex == 2)
             {
                 var tb = e.Control as TextBox;
                 if (tb != null)
                 {
-                    tb.KeyPress += tbb_KeyPress;
+                    tb.KeyPress += NumberCell_KeyPress;
                     tb.MaxLength = ((DataGridViewTextBoxColumn)myDataGridView1.CurrentCell.OwningColumn).MaxInputLength;
                 }
             }
@@ -195,7 +195,7 @@ namespace Landario.ir
         /// <summary>
         /// Lets digits and control characters such as Backspace through and drops anything else.
         /// </summary>
-        private void tbb_KeyPress(object sender, KeyPressEventArgs e)
+        private void NumberCell_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (char.IsControl(e.KeyChar) == false && char.IsDigit(e.KeyChar) == false)
             {
@@ -206,7 +206,7 @@ namespace Landario.ir
         /// When a row is added, the row just before it gets defaults: a.ab.rn() in the three number
         /// cells, a.ab.qq() as the name, and both flags true. Skipped while isLoading is set.
         /// </summary>
-        private void dataGridView2_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
+        private void Grid_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
             if (!isLoading)
             {
@@ -226,9 +226,9 @@ namespace Landario.ir
         /// <summary>
         /// Mono adds the row that the user starts without raising RowsAdded; it raises
         /// UserAddedRow for the next new row once the first value is in. The row before it then
-        /// gets the defaults of dataGridView2_RowsAdded, keeping what the user already typed.
+        /// gets the defaults of Grid_RowsAdded, keeping what the user already typed.
         /// </summary>
-        private void dataGridView_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+        private void Grid_UserAddedRow(object sender, DataGridViewRowEventArgs e)
         {
             if (isLoading || e.Row.Index < 1)
                 return;
@@ -236,14 +236,14 @@ namespace Landario.ir
             var typed = new object[6];
             for (int i = 0; i < typed.Length; i++)
                 typed[i] = row.Cells[i].Value;
-            dataGridView2_RowsAdded(sender, new DataGridViewRowsAddedEventArgs(e.Row.Index, 1));
+            Grid_RowsAdded(sender, new DataGridViewRowsAddedEventArgs(e.Row.Index, 1));
             for (int i = 0; i < typed.Length; i++)
                 if (typed[i] != null)
                     row.Cells[i].Value = typed[i];
         }
-        private void SettingLable_Click(object sender, EventArgs e)
+        private void BtnSettings_Click(object sender, EventArgs e)
         {
-            DisplayRelatedMethod7();
+            ShowSettings();
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Landario.ir
 {
     public partial class MainForm3 : Form
     {
-        private void DisplayRelatedMethod8()
+        private void ShowInfo()
         {
             using (FrmInfo frmInfo = new FrmInfo())
                 frmInfo.ShowDialog();

@@ -1,6 +1,6 @@
 /*
  * Loads saved rows back into the grids from text files. isLoading is set meanwhile so that
- * dataGridView2_RowsAdded leaves the loaded values alone.
+ * Grid_RowsAdded leaves the loaded values alone.
  */
 using System;
 using System.Windows.Forms;
@@ -20,7 +20,7 @@ namespace Landario.ir
         /// six or more fields become rows; shorter ones, such as a trailing empty line, are
         /// skipped.
         /// </summary>
-        private void ReadExcelItems()
+        private void LoadPiecesFile()
         {
             isLoading = true;
             // ReSharper disable once NotResolvedInText
@@ -95,7 +95,7 @@ namespace Landario.ir
         /// Same file format, for myDataGridView2, but without error handling: a read or parse
         /// failure propagates to the caller and isLoading stays true.
         /// </summary>
-        private void ReadExcelSize()
+        private void LoadSheetsFile()
         {
             isLoading = true;
             var openFileDialog2 = new OpenFileDialog
@@ -135,7 +135,7 @@ namespace Landario.ir
                             firstDemandRow.Cells[2].Value = words[2];
                             firstDemandRow.Cells[3].Value = words[3];
                             // Field 4 of the line is ignored; the rotate cell always gets
-                            // a.ab.wa(), which NewMethodRequests reads as true.
+                            // a.ab.wa(), which ReadSheetsGrid reads as true.
                             firstDemandRow.Cells[4].Value = a.ab.wa();
                             firstDemandRow.Cells[5].Value = bool.TryParse(words[5], out bool active) ? active : (object)words[5];
                             myDataGridView2.Rows.Add(firstDemandRow);

@@ -12,14 +12,14 @@ namespace Landario.ir
 {
     public partial class MainForm3
     {
-        private void ClearStatusParameters()
+        private void ShowPageStatus()
         {
             lblCurrentPage.Text = PageState.CurrentPage.ToString();
             lblPageCount.Text = cptPage.ToString();
             lblPageSeparator.Text = a.ab.adk();
         }
 
-        private void ClearStatusParametersEmpty()
+        private void ClearPageStatus()
         {
             lblCurrentPage.Text = a.ab.qq();
             lblPageCount.Text = a.ab.qq();
@@ -30,7 +30,7 @@ namespace Landario.ir
         /// Does nothing when there are no sheets, and does not check the range; callers pass 0 to
         /// cptPage - 1.
         /// </summary>
-        private void DispalyBefor(int sheetEnumeratorIndex)
+        private void DisplayPage(int sheetEnumeratorIndex)
         {
             if (cptPage > 0)
             {
@@ -40,7 +40,7 @@ namespace Landario.ir
                 pictureBox1.Image?.Dispose();
                 pictureBox1.Image = bmp;
                 PageState.CurrentPage = currentPageIndex + 1;
-                ClearStatusParameters();
+                ShowPageStatus();
             }
         }
     }

@@ -1,7 +1,7 @@
 /*
  * Paging, input-filtering and cleanup handlers. Paging keeps currentPageIndex zero-based and
  * compares PageState.CurrentPage, which holds the shown one-based page, against cptPage.
- * CliseEvent detaches every handler that the designer and AttachMouseWheelEvents attached.
+ * DetachEvents detaches every handler that the designer and AttachMouseWheelEvents attached.
  */
 using System;
 using System.Windows.Forms;
@@ -19,11 +19,11 @@ namespace Landario.ir
             if (e.Delta > 0)
                 NextPage(null, null);
             else
-                BeforPage(null, null);
+                PreviousPage(null, null);
         }
-        private void CutButtonExcle_Click(object sender, EventArgs e)
+        private void BtnNewCalculation_Click(object sender, EventArgs e)
         {
-            LoadReportOptAgain();
+            RunCalculation();
         }
         /// <summary>
         /// Example: with 3 sheets and page 2 shown, index 1 becomes 2 and page 3 is shown. On page
@@ -33,30 +33,30 @@ namespace Landario.ir
         {
             if (cptPage > 0)
                 if (PageState.CurrentPage < cptPage)
-                    DispalyBefor(this.currentPageIndex += 1);
+                    DisplayPage(this.currentPageIndex += 1);
         }
         /// <summary>
         /// Mirror of NextPage; on page 1 nothing happens.
         /// </summary>
-        private void BeforPage(object sender, EventArgs e)
+        private void PreviousPage(object sender, EventArgs e)
         {
             if (cptPage > 0)
                 if (PageState.CurrentPage > 1)
-                    DispalyBefor(this.currentPageIndex -= 1);
+                    DisplayPage(this.currentPageIndex -= 1);
         }
         /// <summary>
-        /// With no sheets this passes -1, which DispalyBefor ignores because cptPage is 0.
+        /// With no sheets this passes -1, which DisplayPage ignores because cptPage is 0.
         /// </summary>
         private void LastPage_Click(object sender, EventArgs e)
         {
-            DispalyBefor(cptPage - 1);
+            DisplayPage(cptPage - 1);
         }
         private void FirstPage_Click(object sender, EventArgs e)
         {
-            DispalyBefor(0);
+            DisplayPage(0);
         }
         /// <summary>
-        /// Same filter as tbb_KeyPress, for the margin and blade width boxes.
+        /// Same filter as NumberCell_KeyPress, for the margin and blade width boxes.
         /// </summary>
         private void OnlyNumber(object sender, KeyPressEventArgs e)
         {
@@ -69,69 +69,69 @@ namespace Landario.ir
         /// Left and Down go back, Right and Up go forward, as in ProcessCmdKey, which takes the
         /// arrow keys earlier; other keys do nothing.
         /// </summary>
-        private void MainForm1KeyDown(object sender, KeyEventArgs e)
+        private void MainForm3_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Left || e.KeyCode == Keys.Down)
-                BeforPage(null, null);
+                PreviousPage(null, null);
             if (e.KeyCode == Keys.Right || e.KeyCode == Keys.Up)
                 NextPage(null, null);
         }
-        private void MainForm1FormClosed(object sender, FormClosedEventArgs e)
+        private void MainForm3_FormClosed(object sender, FormClosedEventArgs e)
         {
-            CliseEvent();
+            DetachEvents();
         }
 
         /// <summary>
         /// Removing a handler through a new delegate works because delegates compare equal by
         /// target and method.
         /// </summary>
-        private void CliseEvent()
+        private void DetachEvents()
         {
-            FormClosed -= new FormClosedEventHandler(MainForm1FormClosed);
-            KeyDown -= new KeyEventHandler(MainForm1KeyDown);
-            this.pictureBoxMaximize.Click -= new EventHandler(pictureBoxControl_Click);
+            FormClosed -= new FormClosedEventHandler(MainForm3_FormClosed);
+            KeyDown -= new KeyEventHandler(MainForm3_KeyDown);
+            this.pictureBoxMaximize.Click -= new EventHandler(PictureBoxMaximize_Click);
             this.btnNextPage.Click -= new EventHandler(NextPage);
             this.btnFirstPage.Click -= new EventHandler(FirstPage_Click);
-            this.btnPreviousPage.Click -= new EventHandler(BeforPage);
-            this.btnGoToPage.Click -= new EventHandler(Lable1Lable_Click);
-            this.pictureBoxMaximizeItems.Click -= new EventHandler(OptmazeLable);
-            this.pictureBoxCalculate.Click -= new EventHandler(Calc2Lable);
+            this.btnPreviousPage.Click -= new EventHandler(PreviousPage);
+            this.btnGoToPage.Click -= new EventHandler(BtnGoToPage_Click);
+            this.pictureBoxMaximizeItems.Click -= new EventHandler(PictureBoxMaximizeItems_Click);
+            this.pictureBoxCalculate.Click -= new EventHandler(PictureBoxCalculate_Click);
             this.pictureBoxLoadItems.Click -= new EventHandler(PictureBoxLoadItems_Click);
             this.pictureBoxSaveItems.Click -= new EventHandler(PictureBoxSaveItems_Click);
-            this.pictureBoxDxfImport.Click -= new EventHandler(ReadDxfLable);
+            this.pictureBoxDxfImport.Click -= new EventHandler(PictureBoxDxfImport_Click);
             this.pictureBoxLoadSizes.Click -= new EventHandler(PictureBoxLoadSizes_Click);
             this.pictureBoxSaveSizes.Click -= new EventHandler(PictureBoxSaveSizes_Click);
-            this.pictureBoxMaximizeSizes.Click -= new EventHandler(PictureBox2_Click);
-            this.btnNewCalculation.Click -= new EventHandler(CutButtonExcle_Click);
-            this.btnReport.Click -= new EventHandler(DomdomReportLable);
+            this.pictureBoxMaximizeSizes.Click -= new EventHandler(PictureBoxMaximizeSizes_Click);
+            this.btnNewCalculation.Click -= new EventHandler(BtnNewCalculation_Click);
+            this.btnReport.Click -= new EventHandler(BtnReport_Click);
             this.btnLastPage.Click -= new EventHandler(LastPage_Click);
             txtMargin1.KeyPress -= new KeyPressEventHandler(OnlyNumber);
             txtBladeWidth.KeyPress -= new KeyPressEventHandler(OnlyNumber);
             txtMargin2.KeyPress -= new KeyPressEventHandler(OnlyNumber);
             txtMargin3.KeyPress -= new KeyPressEventHandler(OnlyNumber);
             txtMargin4.KeyPress -= new KeyPressEventHandler(OnlyNumber);
-            this.checkBoxCutWaste.CheckedChanged -= new EventHandler(OneCheckBoxChekedEvent);
-            this.checkBoxCutWaste.CheckStateChanged -= new EventHandler(CheckAllDemandEvent);
-            this.btnMultiPage.Click -= new EventHandler(DomdomReportLable8);
-            this.checkBoxRotateColumn.CheckedChanged -= new EventHandler(LabelRotateCheckChanged);
-            this.checkBoxRotateColumn.CheckStateChanged -= new EventHandler(Label2Change);
-            this.checkBoxOnlyOnePage.CheckedChanged -= new EventHandler(OneCheckBoxChekedEvent);
-            this.checkBoxOnlyOnePage.CheckStateChanged -= new EventHandler(CheckAllDemandEvent);
-            this.btnSaveImage.Click -= new EventHandler(BtnSave_Click1);
-            this.btnSaveDxf.Click -= new EventHandler(BtnSave_Click);
-            this.btnAddingJam.Click -= new EventHandler(OneLable_Click);
-            this.btnInfo.Click -= new EventHandler(ConsFrontLable_Click);
-            this.btnSettings.Click -= new EventHandler(SettingLable_Click);
-            this.btnPrint.Click -= new EventHandler(AddReportPageHeader);
-            this.myDataGridView2.CellClick -= new DataGridViewCellEventHandler(CellClickHandelerGridView);
+            this.checkBoxCutWaste.CheckedChanged -= new EventHandler(OnePageOption_CheckedChanged);
+            this.checkBoxCutWaste.CheckStateChanged -= new EventHandler(OnePageOption_CheckStateChanged);
+            this.btnMultiPage.Click -= new EventHandler(BtnMultiPage_Click);
+            this.checkBoxRotateColumn.CheckedChanged -= new EventHandler(CheckBoxRotateColumn_CheckedChanged);
+            this.checkBoxRotateColumn.CheckStateChanged -= new EventHandler(CheckBoxRotateColumn_CheckStateChanged);
+            this.checkBoxOnlyOnePage.CheckedChanged -= new EventHandler(OnePageOption_CheckedChanged);
+            this.checkBoxOnlyOnePage.CheckStateChanged -= new EventHandler(OnePageOption_CheckStateChanged);
+            this.btnSaveImage.Click -= new EventHandler(BtnSaveImage_Click);
+            this.btnSaveDxf.Click -= new EventHandler(BtnSaveDxf_Click);
+            this.btnAddingJam.Click -= new EventHandler(BtnAddingJam_Click);
+            this.btnInfo.Click -= new EventHandler(BtnInfo_Click);
+            this.btnSettings.Click -= new EventHandler(BtnSettings_Click);
+            this.btnPrint.Click -= new EventHandler(BtnPrint_Click);
+            this.myDataGridView2.CellClick -= new DataGridViewCellEventHandler(Grid_CellClick);
             myDataGridView2.EditingControlShowing -= new DataGridViewEditingControlShowingEventHandler(myDataGridView2_EditingControlShowing);
-            myDataGridView2.RowsAdded -= new DataGridViewRowsAddedEventHandler(dataGridView2_RowsAdded);
-            this.myDataGridView1.CellClick -= new DataGridViewCellEventHandler(CellClickHandelerGridView);
+            myDataGridView2.RowsAdded -= new DataGridViewRowsAddedEventHandler(Grid_RowsAdded);
+            this.myDataGridView1.CellClick -= new DataGridViewCellEventHandler(Grid_CellClick);
             this.myDataGridView1.EditingControlShowing -= new DataGridViewEditingControlShowingEventHandler(myDataGridView1_EditingControlShowing);
-            this.myDataGridView1.RowsAdded -= new DataGridViewRowsAddedEventHandler(dataGridView2_RowsAdded);
-            this.myDataGridView1.MouseClick -= new MouseEventHandler(MyDataGridView1);
-            this.checkSize.CheckedChanged -= new EventHandler(ConsLableCheckChanged);
-            this.checkSize.CheckStateChanged -= new EventHandler(LabelCheckChanged);
+            this.myDataGridView1.RowsAdded -= new DataGridViewRowsAddedEventHandler(Grid_RowsAdded);
+            this.myDataGridView1.MouseClick -= new MouseEventHandler(MyDataGridView1_MouseClick);
+            this.checkSize.CheckedChanged -= new EventHandler(CheckSize_CheckedChanged);
+            this.checkSize.CheckStateChanged -= new EventHandler(CheckSize_CheckStateChanged);
             pictureBox1.MouseWheel -= new MouseEventHandler(PublicButtonsClass_MouseWheel);
             panelPicture.MouseWheel -= new MouseEventHandler(PublicButtonsClass_MouseWheel);
             panelItems.MouseWheel -= new MouseEventHandler(PublicButtonsClass_MouseWheel);
@@ -163,7 +163,7 @@ namespace Landario.ir
         /// <summary>
         /// Passes the current page, the sheet count and this form itself to the dialog.
         /// </summary>
-        private void pictureBoxControl_Click(object sender, EventArgs e)
+        private void PictureBoxMaximize_Click(object sender, EventArgs e)
         {
             using (FrmMaximumPic frmMaximumPic = new FrmMaximumPic(currentPageIndex, cptPage, this))
                 frmMaximumPic.ShowDialog();

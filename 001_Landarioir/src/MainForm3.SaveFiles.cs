@@ -14,12 +14,12 @@ namespace Landario.ir
     {
         /// <summary>
         /// Each kept row becomes six cell texts joined by a.ab.wc() and ended by a.ab.adt().
-        /// ReadExcelSize splits lines on a.ab.adt() and fields on ',', so these separators must
+        /// LoadSheetsFile splits lines on a.ab.adt() and fields on ',', so these separators must
         /// match for a file to load back. Rows whose first cell is null or equals a.ab.rn() are
-        /// left out, and other null cells become empty fields. Unlike SaveExcelItems, this method
+        /// left out, and other null cells become empty fields. Unlike SavePiecesFile, this method
         /// catches no exceptions.
         /// </summary>
-        private void SaveExcelSizes()
+        private void SaveSheetsFile()
         {
             var saveFileDialog1 = new SaveFileDialog();
             var saveCsvData = a.ab.qq();
@@ -49,10 +49,10 @@ namespace Landario.ir
         }
 
         /// <summary>
-        /// Same format as SaveExcelSizes, for myDataGridView1. An error while building or writing
+        /// Same format as SaveSheetsFile, for myDataGridView1. An error while building or writing
         /// is shown in a message.
         /// </summary>
-        private void SaveExcelItems()
+        private void SavePiecesFile()
         {
             var saveCsvData = a.ab.qq();
             var saveFileDialog = new SaveFileDialog {Filter = a.ab.adu()};
@@ -90,10 +90,10 @@ namespace Landario.ir
 
         /// <summary>
         /// Appends a button column after the six designer columns of each grid;
-        /// CellClickHandelerGridView removes a row when any button column is clicked. LoadSettings
+        /// Grid_CellClick removes a row when any button column is clicked. LoadSettings
         /// calls this once, and another call would add a second such column.
         /// </summary>
-        private void FormSizeButtins()
+        private void AddDeleteButtonColumns()
         {
             var bDeleteColumn = new DataGridViewButtonColumn
             {

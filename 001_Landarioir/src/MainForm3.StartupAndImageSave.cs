@@ -16,10 +16,10 @@ namespace Landario.ir
         /// <summary>
         /// Called from the constructor after regSubKey holds its full path.
         /// </summary>
-        private void DisplayDefLocation()
+        private void InitializeDisplay()
         {
             btnNewCalculation.Visible = true;
-            ClearRepositoryUseBefor();
+            ClearPreviousResult();
             ReadPoint(Application.StartupPath);
         }
 

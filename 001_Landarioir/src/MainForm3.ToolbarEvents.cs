@@ -18,18 +18,18 @@ namespace Landario.ir
 {
     public partial class MainForm3
     {
-        private void DomdomReportLable(object sender, EventArgs e)
+        private void BtnReport_Click(object sender, EventArgs e)
         {
             // Needs a result and a current page within it; the report gets the current sheet's
             // piece list and utilization.
             if (opt2dx != null)
                 if (this.cptPage > this.currentPageIndex)
                 {
-                    using (FrmReport frmReport = new FrmReport(shetOutputPieceArray[currentPageIndex], physicalUtilizationArray[currentPageIndex]))
+                    using (FrmReport frmReport = new FrmReport(sheetOutputPieceArray[currentPageIndex], physicalUtilizationArray[currentPageIndex]))
                         frmReport.ShowDialog();
                 }
         }
-        private void OptmazeLable(object sender, EventArgs e)
+        private void PictureBoxMaximizeItems_Click(object sender, EventArgs e)
         {
             GridDataMaximize(myDataGridView1, this.panelItems);
         }
@@ -46,7 +46,7 @@ namespace Landario.ir
                 panel.Controls.Add(dataGridView);
             }
         }
-        private void AddReportPageHeader(object sender, EventArgs e)
+        private void BtnPrint_Click(object sender, EventArgs e)
         {
             PrintRichTextContents();
         }
@@ -93,7 +93,7 @@ namespace Landario.ir
         /// 400 row with count 2 adds (600+400)×2×2 = 4000 to the edge length and 480000 to the
         /// area. After dividing by 1000 and 1000000, these show as 4 and 0.48.
         /// </summary>
-        private void Calc2Lable(object sender, EventArgs e)
+        private void PictureBoxCalculate_Click(object sender, EventArgs e)
         {
             decimal lenght_toCalc;
             lenght_toCalc = new decimal();
@@ -127,12 +127,12 @@ namespace Landario.ir
             // InvariantCulture fixes the decimal point.
             MessageBox.Show(string.Format(a.ab.aei(), lenght_toCalc.ToString(CultureInfo.InvariantCulture), lcut.ToString(CultureInfo.InvariantCulture), con_all));
         }
-        private void ReadDxfLable(object sender, EventArgs e)
+        private void PictureBoxDxfImport_Click(object sender, EventArgs e)
         {
             using (FrmDxfImport frm = new FrmDxfImport())
                 frm.ShowDialog();
         }
-        private void MyDataGridView1(object sender, MouseEventArgs e)
+        private void MyDataGridView1_MouseClick(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {
@@ -140,8 +140,8 @@ namespace Landario.ir
                 // its old text back over a cut or paste.
                 myDataGridView1.EndEdit();
                 var contextMenu = new ContextMenu();
-                contextMenu.MenuItems.Add(new MenuItem(a.ab.aej(), Dgv_CopyClick));
-                contextMenu.MenuItems.Add(new MenuItem(a.ab.aek(), Dgv_CopyAllClick));
+                contextMenu.MenuItems.Add(new MenuItem(a.ab.aej(), Dgv_CutClick));
+                contextMenu.MenuItems.Add(new MenuItem(a.ab.aek(), Dgv_CopyClick));
                 contextMenu.MenuItems.Add(new MenuItem(a.ab.ael(), Dgv_PasteClick));
                 contextMenu.Show(myDataGridView1, new Point(e.X, e.Y));
             }
@@ -151,7 +151,7 @@ namespace Landario.ir
         /// are selected or the cell is empty. ExternalException is what Clipboard throws when it
         /// cannot be opened.
         /// </summary>
-        private void Dgv_CopyClick(object sender, EventArgs e)
+        private void Dgv_CutClick(object sender, EventArgs e)
         {
             if (myDataGridView1.GetCellCount(DataGridViewElementStates.Selected) > 0)
                 try
@@ -171,10 +171,10 @@ namespace Landario.ir
                 }
         }
         /// <summary>
-        /// Like Dgv_CopyClick, but leaves the cell as it is; it also acts only when exactly one
+        /// Like Dgv_CutClick, but leaves the cell as it is; it also acts only when exactly one
         /// cell is selected and it is not empty.
         /// </summary>
-        private void Dgv_CopyAllClick(object sender, EventArgs e)
+        private void Dgv_CopyClick(object sender, EventArgs e)
         {
             if (myDataGridView1.GetCellCount(DataGridViewElementStates.Selected) > 0)
                 try
@@ -212,7 +212,7 @@ namespace Landario.ir
         /// Shows eight sheets starting at the current page; past the last sheet, the tiles are 10
         /// by 10 blanks. The page label still shows only the starting page.
         /// </summary>
-        private void DomdomReportLable8(object sender, EventArgs e)
+        private void BtnMultiPage_Click(object sender, EventArgs e)
         {
             if (cptPage > 0)
             {
@@ -221,12 +221,12 @@ namespace Landario.ir
                 pictureBox1.Image?.Dispose();
                 pictureBox1.Image = bmp;
                 PageState.CurrentPage = currentPageIndex + 1;
-                ClearStatusParameters();
+                ShowPageStatus();
             }
         }
         #region Handel
         /// <summary>
-        /// Every listed control pages the drawing on the wheel. CliseEvent removes each
+        /// Every listed control pages the drawing on the wheel. DetachEvents removes each
         /// subscription again.
         /// </summary>
         private void AttachMouseWheelEvents()
@@ -273,7 +273,7 @@ namespace Landario.ir
         /// FermiCalculation catches its own exceptions, so the button is restored. ReadRegistryHex
         /// runs first to refresh the hex copy that FermiCalculation compares.
         /// </summary>
-        private void LoadReportOptAgain()
+        private void RunCalculation()
         {
             if (ValidateGrids())
             {
@@ -282,7 +282,7 @@ namespace Landario.ir
                 btnNewCalculation.Enabled = false;
 
                 FermiCalculation();
-                ClearStatusParameters();
+                ShowPageStatus();
 
                 btnNewCalculation.Enabled = true;
                 btnNewCalculation.Visible = true;

@@ -64,10 +64,10 @@ namespace Landario.ir
         /// </summary>
         private static CuttingOptimizer.ICuttingOptimizer opt2dx;
         private double[] physicalUtilizationArray;
-        private List<Piece>[] shetOutputPieceArray;
+        private List<Piece>[] sheetOutputPieceArray;
         private List<Piece> _piecesDemandArrayList;
         /// <summary>
-        /// True while a file loads into a grid, so dataGridView2_RowsAdded does not overwrite the
+        /// True while a file loads into a grid, so Grid_RowsAdded does not overwrite the
         /// loaded cells with defaults.
         /// </summary>
         private bool isLoading = false;
@@ -112,7 +112,7 @@ namespace Landario.ir
 
         /// <summary>
         /// Order matters: the controls must exist before LoadSettings touches them, and regSubKey
-        /// must hold its full path before DisplayDefLocation reads the allowance.
+        /// must hold its full path before InitializeDisplay reads the allowance.
         /// </summary>
         public MainForm3()
         {
@@ -121,7 +121,7 @@ namespace Landario.ir
             opt2dx.add_OnFinish(UpdateRemainingCount);
             regSubKey = Exepath + a.ab.vr() + regBaseSubKey;
             LoadSettings();
-            DisplayDefLocation();
+            InitializeDisplay();
             AttachMouseWheelEvents();
             // Assumes row 0 exists; with the grid's default uncommitted new row there is always at
             // least that one.
@@ -147,9 +147,9 @@ namespace Landario.ir
                 checkBoxRotateColumn.Checked = true;
             }
             ApplyDisplaySettings();
-            FormSizeButtins();
-            Label1Set();
-            Label2Set();
+            AddDeleteButtonColumns();
+            SetNameColumnVisibility();
+            SetRotateColumnVisibility();
         }
 
         private void ApplyDisplaySettings()

@@ -307,7 +307,7 @@ namespace Landario.ir {
             this.btnGoToPage.Size = new System.Drawing.Size(39, 24);
             this.btnGoToPage.TabIndex = 0;
             this.btnGoToPage.UseVisualStyleBackColor = true;
-            this.btnGoToPage.Click += new System.EventHandler(this.Lable1Lable_Click);
+            this.btnGoToPage.Click += new System.EventHandler(this.BtnGoToPage_Click);
             // 
             // btnPreviousPage
             // 
@@ -322,7 +322,7 @@ namespace Landario.ir {
             this.btnPreviousPage.Size = new System.Drawing.Size(39, 24);
             this.btnPreviousPage.TabIndex = 1;
             this.btnPreviousPage.UseVisualStyleBackColor = true;
-            this.btnPreviousPage.Click += new System.EventHandler(this.BeforPage);
+            this.btnPreviousPage.Click += new System.EventHandler(this.PreviousPage);
             // 
             // btnFirstPage
             // 
@@ -377,7 +377,7 @@ namespace Landario.ir {
             this.pictureBoxMaximize.Size = new System.Drawing.Size(30, 30);
             this.pictureBoxMaximize.TabIndex = 5;
             this.pictureBoxMaximize.TabStop = false;
-            this.pictureBoxMaximize.Click += new System.EventHandler(this.pictureBoxControl_Click);
+            this.pictureBoxMaximize.Click += new System.EventHandler(this.PictureBoxMaximize_Click);
             // 
             // pictureBox1
             // 
@@ -415,7 +415,7 @@ namespace Landario.ir {
             this.pictureBoxDxfImport.Size = new System.Drawing.Size(35, 35);
             this.pictureBoxDxfImport.TabIndex = 0;
             this.pictureBoxDxfImport.TabStop = false;
-            this.pictureBoxDxfImport.Click += new System.EventHandler(this.ReadDxfLable);
+            this.pictureBoxDxfImport.Click += new System.EventHandler(this.PictureBoxDxfImport_Click);
             // 
             // pictureBoxSaveItems
             // 
@@ -451,7 +451,7 @@ namespace Landario.ir {
             this.pictureBoxCalculate.Size = new System.Drawing.Size(35, 35);
             this.pictureBoxCalculate.TabIndex = 3;
             this.pictureBoxCalculate.TabStop = false;
-            this.pictureBoxCalculate.Click += new System.EventHandler(this.Calc2Lable);
+            this.pictureBoxCalculate.Click += new System.EventHandler(this.PictureBoxCalculate_Click);
             // 
             // pictureBoxMaximizeItems
             // 
@@ -463,7 +463,7 @@ namespace Landario.ir {
             this.pictureBoxMaximizeItems.Size = new System.Drawing.Size(35, 35);
             this.pictureBoxMaximizeItems.TabIndex = 4;
             this.pictureBoxMaximizeItems.TabStop = false;
-            this.pictureBoxMaximizeItems.Click += new System.EventHandler(this.OptmazeLable);
+            this.pictureBoxMaximizeItems.Click += new System.EventHandler(this.PictureBoxMaximizeItems_Click);
             // 
             // myDataGridView1
             // 
@@ -496,11 +496,11 @@ namespace Landario.ir {
             this.myDataGridView1.RowsDefaultCellStyle = dataGridViewCellStyle3;
             this.myDataGridView1.Size = new System.Drawing.Size(426, 315);
             this.myDataGridView1.TabIndex = 0;
-            this.myDataGridView1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.CellClickHandelerGridView);
+            this.myDataGridView1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.Grid_CellClick);
             this.myDataGridView1.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.myDataGridView1_EditingControlShowing);
-            this.myDataGridView1.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dataGridView2_RowsAdded);
-            this.myDataGridView1.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dataGridView_UserAddedRow);
-            this.myDataGridView1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.MyDataGridView1);
+            this.myDataGridView1.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.Grid_RowsAdded);
+            this.myDataGridView1.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.Grid_UserAddedRow);
+            this.myDataGridView1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.MyDataGridView1_MouseClick);
             // 
             // columnLength1
             // 
@@ -570,7 +570,7 @@ namespace Landario.ir {
             this.pictureBoxMaximizeSizes.Size = new System.Drawing.Size(35, 35);
             this.pictureBoxMaximizeSizes.TabIndex = 0;
             this.pictureBoxMaximizeSizes.TabStop = false;
-            this.pictureBoxMaximizeSizes.Click += new System.EventHandler(this.PictureBox2_Click);
+            this.pictureBoxMaximizeSizes.Click += new System.EventHandler(this.PictureBoxMaximizeSizes_Click);
             // 
             // pictureBoxSaveSizes
             // 
@@ -638,10 +638,10 @@ namespace Landario.ir {
             this.myDataGridView2.RowsDefaultCellStyle = dataGridViewCellStyle6;
             this.myDataGridView2.Size = new System.Drawing.Size(426, 158);
             this.myDataGridView2.TabIndex = 4;
-            this.myDataGridView2.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.CellClickHandelerGridView);
+            this.myDataGridView2.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.Grid_CellClick);
             this.myDataGridView2.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.myDataGridView2_EditingControlShowing);
-            this.myDataGridView2.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dataGridView2_RowsAdded);
-            this.myDataGridView2.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dataGridView_UserAddedRow);
+            this.myDataGridView2.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.Grid_RowsAdded);
+            this.myDataGridView2.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.Grid_UserAddedRow);
             // 
             // columnLength2
             // 
@@ -694,7 +694,7 @@ namespace Landario.ir {
             this.btnPrint.Text = a.ab.aga();
             this.btnPrint.UseVisualStyleBackColor = true;
             this.btnPrint.Visible = false;
-            this.btnPrint.Click += new System.EventHandler(this.AddReportPageHeader);
+            this.btnPrint.Click += new System.EventHandler(this.BtnPrint_Click);
             // 
             // btnSettings
             // 
@@ -705,7 +705,7 @@ namespace Landario.ir {
             this.btnSettings.TabIndex = 4;
             this.btnSettings.Text = a.ab.aav();
             this.btnSettings.UseVisualStyleBackColor = true;
-            this.btnSettings.Click += new System.EventHandler(this.SettingLable_Click);
+            this.btnSettings.Click += new System.EventHandler(this.BtnSettings_Click);
             // 
             // btnInfo
             // 
@@ -716,7 +716,7 @@ namespace Landario.ir {
             this.btnInfo.TabIndex = 2;
             this.btnInfo.Text = a.ab.agd();
             this.btnInfo.UseVisualStyleBackColor = true;
-            this.btnInfo.Click += new System.EventHandler(this.ConsFrontLable_Click);
+            this.btnInfo.Click += new System.EventHandler(this.BtnInfo_Click);
             // 
             // lblRemainingCount
             // 
@@ -740,7 +740,7 @@ namespace Landario.ir {
             this.btnAddingJam.TabIndex = 3;
             this.btnAddingJam.Text = a.ab.agh();
             this.btnAddingJam.UseVisualStyleBackColor = true;
-            this.btnAddingJam.Click += new System.EventHandler(this.OneLable_Click);
+            this.btnAddingJam.Click += new System.EventHandler(this.BtnAddingJam_Click);
             // 
             // btnSaveDxf
             // 
@@ -751,7 +751,7 @@ namespace Landario.ir {
             this.btnSaveDxf.TabIndex = 6;
             this.btnSaveDxf.Text = a.ab.agj();
             this.btnSaveDxf.UseVisualStyleBackColor = true;
-            this.btnSaveDxf.Click += new System.EventHandler(this.BtnSave_Click);
+            this.btnSaveDxf.Click += new System.EventHandler(this.BtnSaveDxf_Click);
             // 
             // btnSaveImage
             // 
@@ -762,7 +762,7 @@ namespace Landario.ir {
             this.btnSaveImage.TabIndex = 7;
             this.btnSaveImage.Text = a.ab.agl();
             this.btnSaveImage.UseVisualStyleBackColor = true;
-            this.btnSaveImage.Click += new System.EventHandler(this.BtnSave_Click1);
+            this.btnSaveImage.Click += new System.EventHandler(this.BtnSaveImage_Click);
             // 
             // lblBladeWidth
             // 
@@ -785,8 +785,8 @@ namespace Landario.ir {
             this.checkBoxOnlyOnePage.TabIndex = 2;
             this.checkBoxOnlyOnePage.Text = a.ab.ago();
             this.checkBoxOnlyOnePage.UseVisualStyleBackColor = true;
-            this.checkBoxOnlyOnePage.CheckedChanged += new System.EventHandler(this.OneCheckBoxChekedEvent);
-            this.checkBoxOnlyOnePage.CheckStateChanged += new System.EventHandler(this.CheckAllDemandEvent);
+            this.checkBoxOnlyOnePage.CheckedChanged += new System.EventHandler(this.OnePageOption_CheckedChanged);
+            this.checkBoxOnlyOnePage.CheckStateChanged += new System.EventHandler(this.OnePageOption_CheckStateChanged);
             // 
             // checkBoxRotateColumn
             // 
@@ -799,8 +799,8 @@ namespace Landario.ir {
             this.checkBoxRotateColumn.TabIndex = 5;
             this.checkBoxRotateColumn.Text = a.ab.agq();
             this.checkBoxRotateColumn.UseVisualStyleBackColor = true;
-            this.checkBoxRotateColumn.CheckedChanged += new System.EventHandler(this.LabelRotateCheckChanged);
-            this.checkBoxRotateColumn.CheckStateChanged += new System.EventHandler(this.Label2Change);
+            this.checkBoxRotateColumn.CheckedChanged += new System.EventHandler(this.CheckBoxRotateColumn_CheckedChanged);
+            this.checkBoxRotateColumn.CheckStateChanged += new System.EventHandler(this.CheckBoxRotateColumn_CheckStateChanged);
             // 
             // checkSize
             // 
@@ -813,8 +813,8 @@ namespace Landario.ir {
             this.checkSize.TabIndex = 8;
             this.checkSize.Text = a.ab.ags();
             this.checkSize.UseVisualStyleBackColor = true;
-            this.checkSize.CheckedChanged += new System.EventHandler(this.ConsLableCheckChanged);
-            this.checkSize.CheckStateChanged += new System.EventHandler(this.LabelCheckChanged);
+            this.checkSize.CheckedChanged += new System.EventHandler(this.CheckSize_CheckedChanged);
+            this.checkSize.CheckStateChanged += new System.EventHandler(this.CheckSize_CheckStateChanged);
             // 
             // panelOptions
             // 
@@ -851,8 +851,8 @@ namespace Landario.ir {
             this.checkBoxCutWaste.TabIndex = 1;
             this.checkBoxCutWaste.Text = a.ab.agv();
             this.checkBoxCutWaste.UseVisualStyleBackColor = true;
-            this.checkBoxCutWaste.CheckedChanged += new System.EventHandler(this.OneCheckBoxChekedEvent);
-            this.checkBoxCutWaste.CheckStateChanged += new System.EventHandler(this.CheckAllDemandEvent);
+            this.checkBoxCutWaste.CheckedChanged += new System.EventHandler(this.OnePageOption_CheckedChanged);
+            this.checkBoxCutWaste.CheckStateChanged += new System.EventHandler(this.OnePageOption_CheckStateChanged);
             // 
             // lblMargin1
             // 
@@ -948,7 +948,7 @@ namespace Landario.ir {
             this.btnMultiPage.Text = a.ab.wo();
             this.btnMultiPage.UseVisualStyleBackColor = true;
             this.btnMultiPage.Visible = false;
-            this.btnMultiPage.Click += new System.EventHandler(this.DomdomReportLable8);
+            this.btnMultiPage.Click += new System.EventHandler(this.BtnMultiPage_Click);
             // 
             // panelToolbar
             // 
@@ -1052,7 +1052,7 @@ namespace Landario.ir {
             this.btnReport.TabIndex = 8;
             this.btnReport.Text = a.ab.zc();
             this.btnReport.UseVisualStyleBackColor = true;
-            this.btnReport.Click += new System.EventHandler(this.DomdomReportLable);
+            this.btnReport.Click += new System.EventHandler(this.BtnReport_Click);
             // 
             // btnNewCalculation
             // 
@@ -1065,7 +1065,7 @@ namespace Landario.ir {
             this.btnNewCalculation.TabIndex = 9;
             this.btnNewCalculation.Text = a.ab.ahp();
             this.btnNewCalculation.UseVisualStyleBackColor = false;
-            this.btnNewCalculation.Click += new System.EventHandler(this.CutButtonExcle_Click);
+            this.btnNewCalculation.Click += new System.EventHandler(this.BtnNewCalculation_Click);
             // 
             // printPreviewDialog1
             // 
@@ -1115,8 +1115,8 @@ namespace Landario.ir {
             this.Name = a.ab.ahx();
             this.Text = a.ab.ahy();
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm1FormClosed);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MainForm1KeyDown);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm3_FormClosed);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MainForm3_KeyDown);
             this.panelPicture.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxMaximize)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();

@@ -11,7 +11,7 @@ namespace Landario.ir
         public int IdExternal { get; set; }
         public int Length { get; set; }
         public int Width { get; set; }
-        public int Cunt { get; set; }
+        public int Count { get; set; }
         public bool Active { get; set; }
         public bool CanRotate { get; set; }
     }
