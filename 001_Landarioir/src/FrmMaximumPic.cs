@@ -1,5 +1,5 @@
 /*
- * Shows a run of consecutive scanned pages as one composite bitmap in a docked PictureBox, getting
+ * Shows a run of consecutive sheet pages as one composite bitmap in a docked PictureBox, getting
  * each page from the owning MainForm3 through SetPic. The constructor stores the zero-based first
  * page and the page count. Ini then reads the saved pages-per-view and fit mode, hooks the mouse
  * wheel and draws the first view. Arrow keys and the wheel move _curPage by whole views through
@@ -76,13 +76,13 @@ namespace Landario.ir
             // The stored count decides which layout ShowPage draws first; a value outside 1, 2, 4,
             // 6, 8 and 9 draws nothing, and only the caption is updated.
             PerPage = Properties.Settings.Default.PerPage;
-            IniStrech();
+            IniStretch();
             IniMouse();
-            ShowCaptitl();
+            ShowCaption();
             ShowPage();
         }
 
-        private void IniStrech()
+        private void IniStretch()
         {
             // Zoom keeps each composite's aspect ratio inside the window; StretchImage fills the
             // whole client area and may distort it.
@@ -155,7 +155,7 @@ namespace Landario.ir
 
                 // Runs even if the draw method failed quietly, so the caption follows _curPage
                 // while the picture may still show the previous view.
-                ShowCaptitl();
+                ShowCaption();
             }
             catch (Exception)
             {
@@ -168,7 +168,7 @@ namespace Landario.ir
         /// 2 builds " : 5" + cm + "6" + cm, and Trim drops the leading space so the title starts
         /// with the colon. The status label shows only the first page of the view.
         /// </summary>
-        private void ShowCaptitl()
+        private void ShowCaption()
         {
             string t = " : ";
             for (int i = 0; i < PerPage; i++)
@@ -217,11 +217,10 @@ namespace Landario.ir
         }
 
         /// <summary>
-        /// Bound to ToolStripMenuItem10, the "1 page" item; handler names do not match item numbers
-        /// (see InitializeComponent). SetNumberPage(1) runs here whether or not Show1Page
-        /// succeeded.
+        /// Bound to ToolStripMenuItem10, the "1 page" item. SetNumberPage(1) runs here whether or not
+        /// Show1Page succeeded.
         /// </summary>
-        private void ToolStripMenuItem6_Click(object sender, EventArgs e)
+        private void OnePage_Click(object sender, EventArgs e)
         {
             Show1Page();
             SetNumberPage(1);
@@ -230,7 +229,7 @@ namespace Landario.ir
         /// <summary>
         /// Bound to ToolStripMenuItem9, "2 pages"; the new layout starts at the same _curPage.
         /// </summary>
-        private void ToolStripMenuItem5_Click(object sender, EventArgs e)
+        private void TwoPages_Click(object sender, EventArgs e)
         {
             Show2Page();
         }
@@ -336,9 +335,9 @@ namespace Landario.ir
         /// clears all six check marks and checks the matching item; a count outside the six values
         /// leaves none checked.
         /// </summary>
-        private void SetNumberPage(int Perpag)
+        private void SetNumberPage(int perPage)
         {
-            Properties.Settings.Default.PerPage = PerPage = Perpag;
+            Properties.Settings.Default.PerPage = PerPage = perPage;
             Properties.Settings.Default.Save();
 
             ToolStripMenuItem10.Checked = false;
@@ -348,21 +347,21 @@ namespace Landario.ir
             ToolStripMenuItem6.Checked = false;
             ToolStripMenuItem11.Checked = false;
 
-            if (Perpag == 1)
+            if (perPage == 1)
                 ToolStripMenuItem10.Checked = true;
-            if (Perpag == 2)
+            if (perPage == 2)
                 ToolStripMenuItem9.Checked = true;
-            if (Perpag == 4)
+            if (perPage == 4)
                 ToolStripMenuItem8.Checked = true;
-            if (Perpag == 6)
+            if (perPage == 6)
                 ToolStripMenuItem7.Checked = true;
-            if (Perpag == 8)
+            if (perPage == 8)
                 ToolStripMenuItem6.Checked = true;
-            if (Perpag == 9)
+            if (perPage == 9)
                 ToolStripMenuItem11.Checked = true;
         }
 
-        private void ToolStripMenuItem4_Click(object sender, EventArgs e)
+        private void FourPages_Click(object sender, EventArgs e)
         {
             Show4Page();
         }
@@ -370,7 +369,7 @@ namespace Landario.ir
         /// <summary>
         /// FormClosed handler, attached in InitializeComponent.
         /// </summary>
-        private void Store_Zoom_Picture(object sender, FormClosedEventArgs e)
+        private void FrmMaximumPic_FormClosed(object sender, FormClosedEventArgs e)
         {
             UnloadForm();
         }
@@ -378,23 +377,23 @@ namespace Landario.ir
         private void UnloadForm()
         {
             // Detaches every handler added in IniMouse and InitializeComponent, using the same
-            // item-to-handler pairs, such as ToolStripMenuItem10 with ToolStripMenuItem6_Click.
+            // item-to-handler pairs, such as ToolStripMenuItem10 with OnePage_Click.
             MouseWheel -= MaximumForm_MouseWheel;
             pictureBox1.MouseWheel -= MaximumForm_MouseWheel;
             statusStrip1.MouseWheel -= MaximumForm_MouseWheel;
 
-            ToolStripMenuItem9.Click -= ToolStripMenuItem5_Click;
-            ToolStripMenuItem10.Click -= ToolStripMenuItem6_Click;
-            ToolStripMenuItem8.Click -= ToolStripMenuItem4_Click;
-            ToolStripMenuItem7.Click -= ToolStripMenuItem3_Click;
-            ToolStripMenuItem6.Click -= ToolStripMenuItem2_Click;
-            ToolStripMenuItem11.Click -= ToolStripMenuItem1_Click;
+            ToolStripMenuItem9.Click -= TwoPages_Click;
+            ToolStripMenuItem10.Click -= OnePage_Click;
+            ToolStripMenuItem8.Click -= FourPages_Click;
+            ToolStripMenuItem7.Click -= SixPages_Click;
+            ToolStripMenuItem6.Click -= EightPages_Click;
+            ToolStripMenuItem11.Click -= NinePages_Click;
         }
 
         /// <summary>
         /// Bound to ToolStripMenuItem7, "6 pages".
         /// </summary>
-        private void ToolStripMenuItem3_Click(object sender, EventArgs e)
+        private void SixPages_Click(object sender, EventArgs e)
         {
             Show6Page();
         }
@@ -562,7 +561,7 @@ namespace Landario.ir
         /// <summary>
         /// Bound to ToolStripMenuItem6, "8 pages".
         /// </summary>
-        private void ToolStripMenuItem2_Click(object sender, EventArgs e)
+        private void EightPages_Click(object sender, EventArgs e)
         {
             Show8Page();
         }
@@ -570,7 +569,7 @@ namespace Landario.ir
         /// <summary>
         /// Bound to ToolStripMenuItem11, "9 pages".
         /// </summary>
-        private void ToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void NinePages_Click(object sender, EventArgs e)
         {
             Show9Page();
         }
@@ -587,9 +586,9 @@ namespace Landario.ir
         /// <summary>
         /// Designer layout: a maximized window with the picture box filling it and a right-to-left
         /// status strip whose split button lists 9, 8, 6, 4, 2 and 1 pages. Each item's Click goes
-        /// to a handler with a different number, for example ToolStripMenuItem11 to
-        /// ToolStripMenuItem1_Click. The "1 page" item starts checked until SetNumberPage sets the
-        /// marks, and FormClosed is bound to Store_Zoom_Picture.
+        /// to the handler named by its layout, for example ToolStripMenuItem11 to NinePages_Click.
+        /// The "1 page" item starts checked until SetNumberPage sets the marks, and FormClosed is
+        /// bound to FrmMaximumPic_FormClosed.
         /// </summary>
         private void InitializeComponent()
         {
@@ -697,35 +696,35 @@ namespace Landario.ir
             ToolStripMenuItem11.Name = "ToolStripMenuItem11";
             ToolStripMenuItem11.Size = new Size(180, 22);
             ToolStripMenuItem11.Text = "9 pages";
-            ToolStripMenuItem11.Click += ToolStripMenuItem1_Click;
+            ToolStripMenuItem11.Click += NinePages_Click;
             // 
             // ToolStripMenuItem6
             // 
             ToolStripMenuItem6.Name = "ToolStripMenuItem6";
             ToolStripMenuItem6.Size = new Size(180, 22);
             ToolStripMenuItem6.Text = "8 pages";
-            ToolStripMenuItem6.Click += ToolStripMenuItem2_Click;
+            ToolStripMenuItem6.Click += EightPages_Click;
             // 
             // ToolStripMenuItem7
             // 
             ToolStripMenuItem7.Name = "ToolStripMenuItem7";
             ToolStripMenuItem7.Size = new Size(180, 22);
             ToolStripMenuItem7.Text = "6 pages";
-            ToolStripMenuItem7.Click += ToolStripMenuItem3_Click;
+            ToolStripMenuItem7.Click += SixPages_Click;
             // 
             // ToolStripMenuItem8
             // 
             ToolStripMenuItem8.Name = "ToolStripMenuItem8";
             ToolStripMenuItem8.Size = new Size(180, 22);
             ToolStripMenuItem8.Text = "4 pages";
-            ToolStripMenuItem8.Click += ToolStripMenuItem4_Click;
+            ToolStripMenuItem8.Click += FourPages_Click;
             // 
             // ToolStripMenuItem9
             // 
             ToolStripMenuItem9.Name = "ToolStripMenuItem9";
             ToolStripMenuItem9.Size = new Size(180, 22);
             ToolStripMenuItem9.Text = "2 pages";
-            ToolStripMenuItem9.Click += ToolStripMenuItem5_Click;
+            ToolStripMenuItem9.Click += TwoPages_Click;
             // 
             // ToolStripMenuItem10
             // 
@@ -734,7 +733,7 @@ namespace Landario.ir
             ToolStripMenuItem10.Name = "ToolStripMenuItem10";
             ToolStripMenuItem10.Size = new Size(180, 22);
             ToolStripMenuItem10.Text = "1 page";
-            ToolStripMenuItem10.Click += ToolStripMenuItem6_Click;
+            ToolStripMenuItem10.Click += OnePage_Click;
             // 
             // pictureBox1
             // 
@@ -757,7 +756,7 @@ namespace Landario.ir
             Name = "FrmMaximumPic";
             Text = "Pages";
             WindowState = FormWindowState.Maximized;
-            FormClosed += Store_Zoom_Picture;
+            FormClosed += FrmMaximumPic_FormClosed;
             statusStrip1.ResumeLayout(false);
             statusStrip1.PerformLayout();
             ((ISupportInitialize)pictureBox1).EndInit();
