@@ -6,10 +6,7 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using System.Drawing.Drawing2D;
-using System.Drawing.Printing;
 using System.Data;
-using System.Security.Policy;
 
 namespace Landario.ir
 {

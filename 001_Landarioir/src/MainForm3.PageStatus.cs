@@ -2,11 +2,7 @@
  * Keeps the page labels and the picture in step with currentPageIndex, which is zero-based while
  * PageState.CurrentPage and the label are one-based.
  */
-using System.Windows.Forms;
 using System.Drawing;
-using System.Drawing.Drawing2D;
-using System.Drawing.Printing;
-using System.Security.Policy;
 
 namespace Landario.ir
 {

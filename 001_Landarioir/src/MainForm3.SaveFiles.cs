@@ -3,10 +3,7 @@
  */
 using System;
 using System.Windows.Forms;
-using System.Drawing.Drawing2D;
-using System.Drawing.Printing;
 using System.IO;
-using System.Security.Policy;
 
 namespace Landario.ir
 {

@@ -5,9 +5,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Drawing2D;
-using System.Drawing.Printing;
-using System.Security.Policy;
 
 namespace Landario.ir
 {

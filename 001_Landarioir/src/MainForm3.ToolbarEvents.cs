@@ -6,13 +6,11 @@
  */
 using System;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using optimal2dx;
 
 namespace Landario.ir
 {

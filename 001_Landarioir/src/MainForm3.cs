@@ -11,11 +11,9 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using System.Drawing.Printing;
 using System.Runtime.InteropServices;
 using System.Data;
 using Microsoft.Win32;
-using System.Management;
 
 namespace Landario.ir
 {
