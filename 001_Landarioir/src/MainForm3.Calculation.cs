@@ -429,16 +429,16 @@ namespace Landario.ir
             line = new SheetLine();
             // The four border lines trace, in order, the left, top, right and bottom edges of the
             // sheet.
-            line.Set(sheetIndex, settings.DistanceUp, Convert.ToInt32(length) + settings.DistanceLeft, settings.DistanceUp, settings.DistanceLeft);
+            line.Set(sheetIndex, settings.DistanceUp, length + settings.DistanceLeft, settings.DistanceUp, settings.DistanceLeft);
             _linesArrayList.Add(line);
             line = new SheetLine();
-            line.Set(sheetIndex, Convert.ToInt32(width) + settings.DistanceUp, settings.DistanceLeft, settings.DistanceUp, settings.DistanceLeft);
+            line.Set(sheetIndex, width + settings.DistanceUp, settings.DistanceLeft, settings.DistanceUp, settings.DistanceLeft);
             _linesArrayList.Add(line);
             line = new SheetLine();
-            line.Set(sheetIndex, Convert.ToInt32(width) + settings.DistanceUp, Convert.ToInt32(length) + settings.DistanceLeft, Convert.ToInt32(width + settings.DistanceUp), settings.DistanceLeft);
+            line.Set(sheetIndex, width + settings.DistanceUp, length + settings.DistanceLeft, width + settings.DistanceUp, settings.DistanceLeft);
             _linesArrayList.Add(line);
             line = new SheetLine();
-            line.Set(sheetIndex, Convert.ToInt32(width) + settings.DistanceUp, Convert.ToInt32(length) + settings.DistanceLeft, settings.DistanceUp, Convert.ToInt32(length) + settings.DistanceLeft);
+            line.Set(sheetIndex, width + settings.DistanceUp, length + settings.DistanceLeft, settings.DistanceUp, length + settings.DistanceLeft);
             _linesArrayList.Add(line);
 
             opt2dx.NumberOfCuttings(sheetIndex, out cutCount, out repositoryIndex, out unused);
@@ -454,7 +454,7 @@ namespace Landario.ir
                     y2 += distance;
                 }
                 line = new SheetLine();
-                line.Set(sheetIndex, Convert.ToInt32(y1) + settings.DistanceUp, Convert.ToInt32(x1) + settings.DistanceLeft, Convert.ToInt32(y2) + settings.DistanceUp, Convert.ToInt32(x2) + settings.DistanceLeft);
+                line.Set(sheetIndex, y1 + settings.DistanceUp, x1 + settings.DistanceLeft, y2 + settings.DistanceUp, x2 + settings.DistanceLeft);
                 _linesArrayList.Add(line);
             }
 
@@ -496,7 +496,7 @@ namespace Landario.ir
                 // The arguments go in the order that DrawSheet reads back as top, bottom, left and
                 // right. The x values become top and bottom and the y values left and right,
                 // keeping the same axis swap as the lines.
-                rectangle.Set(sheetIndex, Convert.ToInt32(x1 + settings.DistanceLeft), Convert.ToInt32(x2 + settings.DistanceLeft), Convert.ToInt32(y1 + settings.DistanceUp), Convert.ToInt32(y2 + settings.DistanceUp));
+                rectangle.Set(sheetIndex, x1 + settings.DistanceLeft, x2 + settings.DistanceLeft, y1 + settings.DistanceUp, y2 + settings.DistanceUp);
                 _rectangleArrayList.Add(rectangle);
                 label = new SheetLabel();
                 // The waste label shows its screen width (y2 - y1) before its screen height (x2 -

@@ -113,8 +113,7 @@ namespace Landario.ir
         /// </summary>
         private DataTable ReadSheetsGrid()
         {
-            var partDataTable = new DataTable();
-            partDataTable = CreateSheetsTable();
+            var partDataTable = CreateSheetsTable();
 
             for (var j = 0; j < myDataGridView2.Rows.Count; j++)
             {

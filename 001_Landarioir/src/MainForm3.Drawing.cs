@@ -181,7 +181,7 @@ namespace Landario.ir
             {
                 graphics.TranslateTransform(b.Width / 2f, b.Height / 2f);
                 graphics.RotateTransform(angle);
-                graphics.TranslateTransform(-(float)b.Width / 2f, -(float)b.Height / 2f);
+                graphics.TranslateTransform(-b.Width / 2f, -b.Height / 2f);
                 graphics.DrawImage(b, new Point(0, 0));
             }
             return rotated;

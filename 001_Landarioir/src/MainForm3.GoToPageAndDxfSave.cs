@@ -43,8 +43,8 @@ namespace Landario.ir
             if (DXF != null)
             {
                 // CreateDxfContent builds DXF and content together, so both have cptPage entries.
-                int lEnght = DXF.Length;
-                if (lEnght > 0)
+                int sheetCount = DXF.Length;
+                if (sheetCount > 0)
                 {
                     var saveFileDialog1 = new SaveFileDialog();
 
@@ -53,7 +53,7 @@ namespace Landario.ir
                         string fileName = saveFileDialog1.FileName;
                         try
                         {
-                            for (int j1 = 1; j1 <= lEnght; j1++)
+                            for (int j1 = 1; j1 <= sheetCount; j1++)
                             {
                                 string currentFileName = fileName + j1 + a.ab.aef();
 

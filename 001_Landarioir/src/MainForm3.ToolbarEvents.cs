@@ -93,11 +93,9 @@ namespace Landario.ir
         /// </summary>
         private void PictureBoxCalculate_Click(object sender, EventArgs e)
         {
-            decimal lenght_toCalc;
-            lenght_toCalc = new decimal();
-            decimal lcut;
-            lcut = new decimal();
-            Int64 con_all = 0;
+            decimal area = 0m;
+            decimal edgeLength = 0m;
+            Int64 pieceCount = 0;
             myDataGridView1.Update();
             myDataGridView1.Refresh();
             for (int i = 0; i < myDataGridView1.Rows.Count; i++)
@@ -110,20 +108,20 @@ namespace Landario.ir
                 {
                     Int64 width = Convert.ToInt64(myDataGridView1.Rows[i].Cells[0].Value.ToString());
                     Int64 length = Convert.ToInt64(myDataGridView1.Rows[i].Cells[1].Value.ToString());
-                    Int64 cunt = Convert.ToInt64(myDataGridView1.Rows[i].Cells[2].Value.ToString());
-                    con_all += cunt;
-                    lcut = lcut + ((width + length) * 2 * cunt);
-                    lenght_toCalc = lenght_toCalc + (width * length * cunt);
+                    Int64 count = Convert.ToInt64(myDataGridView1.Rows[i].Cells[2].Value.ToString());
+                    pieceCount += count;
+                    edgeLength = edgeLength + ((width + length) * 2 * count);
+                    area = area + (width * length * count);
                 }
             }
-            lcut = lcut / 1000;
-            lenght_toCalc = lenght_toCalc / 1000000;
-            lcut = decimal.Round(lcut, 2);
-            lenght_toCalc = decimal.Round(lenght_toCalc, 2);
+            edgeLength = edgeLength / 1000;
+            area = area / 1000000;
+            edgeLength = decimal.Round(edgeLength, 2);
+            area = decimal.Round(area, 2);
 
             // a.ab.aei() is a format string taking the area, the edge length and the piece count;
             // InvariantCulture fixes the decimal point.
-            MessageBox.Show(string.Format(a.ab.aei(), lenght_toCalc.ToString(CultureInfo.InvariantCulture), lcut.ToString(CultureInfo.InvariantCulture), con_all));
+            MessageBox.Show(string.Format(a.ab.aei(), area.ToString(CultureInfo.InvariantCulture), edgeLength.ToString(CultureInfo.InvariantCulture), pieceCount));
         }
         private void PictureBoxDxfImport_Click(object sender, EventArgs e)
         {
