@@ -145,7 +145,7 @@ namespace Landario.ir
         /// </summary>
         private DataTable CreatePiecesTable()
         {
-            // Creat Part Table
+            // The pieces table
             var repocyTable = new DataTable(a.ab.adc());
 
             var columnPartIndex = new DataColumn
